@@ -2,11 +2,6 @@ using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.Reports;
-using GeneXus.Optimizer;
-using GeneXus.Security;
-using GeneXus.Web.Security;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Data;
@@ -174,8 +169,8 @@ namespace GeneXus.Programs {
          {
                case 0 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 50);
-                  ((short[]) buf[2])[0] = rslt.getShort(3);
+                  ((string[]) buf[2])[0] = rslt.getString(2, 50);
+                  ((short[]) buf[1])[0] = rslt.getShort(3);
                   break;
          }
       }

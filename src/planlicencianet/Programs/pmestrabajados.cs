@@ -2,11 +2,6 @@ using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.Reports;
-using GeneXus.Optimizer;
-using GeneXus.Security;
-using GeneXus.Web.Security;
 using GeneXus.Data.NTier;
 namespace GeneXus.Programs {
    public class pmestrabajados : GXProcedure
