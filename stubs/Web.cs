@@ -259,3 +259,15 @@ namespace GeneXus.Application
       public void DoAjaxSetFocus( string control ) { ajaxContext.ajax_rsp_assign_hidden("GX_FocusControl", control); }
    }
 }
+
+namespace GeneXus.Utils
+{
+   public partial class LocalUtil
+   {
+      /* A character value as its picture shows it: "@!" in upper case, any other as it is. */
+      public string Format( string value, string picture )
+      {
+         return picture == "@!" ? (value ?? "").ToUpper() : (value ?? "");
+      }
+   }
+}

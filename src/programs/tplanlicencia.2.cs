@@ -8,18 +8,9 @@ using GeneXus.Http;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.Http.Client;
-using GeneXus.Http.Server;
 using GeneXus.Procedure;
-using GeneXus.Reorg;
-using GeneXus.Resources;
-using GeneXus.Search;
-using GeneXus.Security;
 using GeneXus.Utils;
 using GeneXus.WebControls;
-using GeneXus.WebComponents;
-using GeneXus.Xml;
-using GxEncryptionKey = GeneXus.Configuration.Crypto.GxKeys;
 using Crypto = GeneXus.Encryption.Crypto;
 namespace GeneXus.Programs {
    public partial class tplanlicencia : GXDataArea, IRequiresSessionState

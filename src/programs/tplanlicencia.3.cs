@@ -1,12 +1,8 @@
 using System;
 using GeneXus.Application;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.Http.Server;
 using GeneXus.Http;
 using GeneXus.Procedure;
-using GeneXus.XML;
-using GeneXus.Search;
 using GeneXus.Encryption;
 namespace GeneXus.Programs
 {

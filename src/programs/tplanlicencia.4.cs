@@ -8,14 +8,9 @@ using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Encryption;
 using GeneXus.Http;
-using GeneXus.Http.Client;
-using GeneXus.Http.Server;
 using GeneXus.Procedure;
-using GeneXus.Metadata;
-using GeneXus.Configuration;
 using GeneXus.Utils;
 using GeneXus.WebControls;
-using GeneXus.XML;
 namespace GeneXus.Programs {
    public partial class tplanlicencia : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {

@@ -2,20 +2,13 @@ using System;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using GeneXus.Application;
-using GeneXus.Configuration;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
 using GeneXus.Mail;
 using GeneXus.Procedure;
-using GeneXus.Reorg;
-using GeneXus.Resources;
-using GeneXus.Security;
-using GeneXus.Services;
-using GeneXus.Storage;
 using GeneXus.Utils;
-using GeneXus.Web.Security;
 namespace GeneXus.Programs
 {
 	public partial class tplanlicencia : GXDataArea, System.Web.SessionState.IRequiresSessionState

@@ -1,13 +1,7 @@
-using GeneXus.Configuration;
 using GeneXus.Data;
-using GeneXus.Data.Engine;
 using GeneXus.Http;
-using GeneXus.Http.Server;
 using GeneXus.Procedure;
-using GeneXus.Reorg;
-using GeneXus.Storage;
 using GeneXus.Utils;
-using GeneXus.Web.Security;
 using System;
 namespace GeneXus.Programs {
 	public partial class tplanlicencia : GXDataArea, System.Web.SessionState.IRequiresSessionState {

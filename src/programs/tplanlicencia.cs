@@ -1,9 +1,7 @@
 using System;
 using GeneXus.Application;
 using GeneXus.Utils;
-using GeneXus.Resources;
 using GeneXus.Procedure;
-using GeneXus.XML;
 using System.Xml.Serialization;
 using GeneXus.Encryption;
 using GeneXus.Http;

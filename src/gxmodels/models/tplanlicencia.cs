@@ -5,15 +5,10 @@ using System.Web.Services;
 using System.Web.UI;
 using System.Xml.Serialization;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Http;
-using GeneXus.Http.Server;
-using GeneXus.Http.Client;
-using GeneXus.Reorg;
-using GeneXus.XMLSerializer;
 
 
 namespace GeneXus.Programs {

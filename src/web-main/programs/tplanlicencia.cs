@@ -1,29 +1,18 @@
 using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Http;
-using GeneXus.Http.Server;
-using GeneXus.Http.Client;
 using GeneXus.Procedure;
-using GeneXus.XML;
-using GeneXus.Search;
 using System.Xml.Serialization;
 using System.Web;
-using GeneXus.Configuration;
-using GeneXus.Programs.trn;
-using GeneXus.Programs.usuario;
-using GeneXus.Programs.tipolicencia;
-using GeneXus.Programs.planlicencia;
 using GeneXus.WebControls;
 using System.Web.DynamicData;
 using System.Drawing.Imaging;
-using GeneXus.Printer;
 using System.Web.SessionState;
 using System.Drawing.Drawing2D;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.WebControls;
-using GeneXus.Programs.Common;
 namespace GeneXus.Programs
 {
 	public partial class tplanlicencia : GXDataArea , System.Web.SessionState.IRequiresSessionState

@@ -3,7 +3,6 @@ namespace GeneXus.Programs {
    using System.Web;
    using GeneXus.Data.ADO;
    using GeneXus.Procedure;
-   using GeneXus.Definitions;
    using GeneXus.Data.NTier;
    using GeneXus.Data.NTier.ADO;
 public class tplanlicencia__tellavio_master : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper{

@@ -9,7 +9,7 @@ using System;
 using System.Web;
 namespace GeneXus.Programs
 {
-	public class tplanlicencia : GXDataArea, System.Web.SessionState.IRequiresSessionState
+	public partial class tplanlicencia : GXDataArea, System.Web.SessionState.IRequiresSessionState
 	{
 		protected void INITTRN()
 		{

@@ -5,18 +5,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Xml.Serialization;
-using GeneXus;
 using GeneXus.Application;
-using GeneXus.Controls;
-using GeneXus.Csv;
-using GeneXus.Db;
-using GeneXus.Html;
 using GeneXus.Http;
-using GeneXus.Http.Client;
 using GeneXus.Mail;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web.Security;
 namespace GeneXus.Programs{
    public partial class tplanlicencia : GXDataArea, IRequiresSessionState
    {

@@ -1,4 +1,4 @@
-using System;using System.Collections.Generic;using GeneXus.Application;using GeneXus.Utils;using GeneXus.Http;using System.Data.SqlTypes;using GeneXus.Data.NTier;using GeneXus.Data.NTier.ADO;using GeneXus.Diagnostics;using System.Threading; using GeneXus.XML;
+using System;using System.Collections.Generic;using GeneXus.Application;using GeneXus.Utils;using GeneXus.Http;using System.Data.SqlTypes;using GeneXus.Data.NTier;using GeneXus.Data.NTier.ADO;using System.Threading;
 								using GeneXus.WebControls;
 using System.Web.SessionState;
 namespace GeneXus.Programs {
