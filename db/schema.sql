@@ -45,12 +45,19 @@ CREATE TABLE [Funciona] (
   [FunApe2] NVARCHAR(20) NOT NULL DEFAULT ''
 );
 
+CREATE TABLE [Numerado] (
+  [NumNombre] NVARCHAR(20) NOT NULL PRIMARY KEY,
+  [NumUltimo] INT NOT NULL DEFAULT 0
+);
+
 CREATE TABLE [Parametr] (
   [ParTabla] NVARCHAR(10) NOT NULL,
   [ParParamet] NVARCHAR(10) NOT NULL,
   [ParIndice] SMALLINT NOT NULL,
   [ParValorCa] NVARCHAR(100) NOT NULL DEFAULT '',
   [ParBinario] BLOB NULL,
+  [ParValorNu] NUMERIC(18,6) NOT NULL DEFAULT 0,
+  [ParValorFe] DATE NOT NULL DEFAULT '1753-01-01',
   PRIMARY KEY ([ParTabla], [ParParamet], [ParIndice])
 );
 
