@@ -1,7 +1,9 @@
-// Stand-in for the GeneXus .NET runtime (GxClasses): encryption of links, cookies and hidden values.
-// AES (System.Security.Cryptography) with 128-bit keys written as 32 hex digits; what Encrypt64 writes, Decrypt64 reads back.
+// Stand-in for the GeneXus .NET runtime (GxClasses): GeneXus.Encryption.Crypto (links, cookies, hidden values).
+// Encrypt64/Decrypt64 round-trip with AES (key = SHA-256 of the key string, random IV before the cipher text,
+// all in Base64); the site key is the setting SiteKey (environment variable GX_SITE_KEY first, then Web.config).
 using System;
 using System.Configuration;
+using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -9,16 +11,64 @@ namespace GeneXus.Encryption
 {
    public static partial class Crypto
    {
-      const string DefaultServerKey = "7E2E22D26FF8411B9F3A6AA0D4C0E5B1";
-
-      /* The application's own key: the setting ServerKey, else a fixed one. */
-      public static string GetServerKey( )
+      public static string GetSiteKey( )
       {
-         string key = ConfigurationManager.AppSettings["ServerKey"];
-         return String.IsNullOrEmpty(key) ? DefaultServerKey : key;
+         string key = Environment.GetEnvironmentVariable("GX_SITE_KEY");
+         if ( String.IsNullOrEmpty(key) ) key = ConfigurationManager.AppSettings["SiteKey"];
+         if ( String.IsNullOrEmpty(key) ) throw new ConfigurationErrorsException("Setting SiteKey is not set");
+         return key;
       }
 
-      /* A new random key (a session's key). */
+      static Aes Cipher( string key )
+      {
+         Aes aes = Aes.Create();
+         using ( SHA256 sha = SHA256.Create() ) aes.Key = sha.ComputeHash(Encoding.UTF8.GetBytes(key ?? ""));
+         return aes;
+      }
+
+      public static string Encrypt64( string value, string key )
+      {
+         using ( Aes aes = Cipher(key) )
+         using ( MemoryStream ms = new MemoryStream() )
+         {
+            aes.GenerateIV();
+            ms.Write(aes.IV, 0, aes.IV.Length);
+            using ( CryptoStream cs = new CryptoStream(ms, aes.CreateEncryptor(), CryptoStreamMode.Write) )
+            {
+               byte[] plain = Encoding.UTF8.GetBytes(value ?? "");
+               cs.Write(plain, 0, plain.Length);
+            }
+            return Convert.ToBase64String(ms.ToArray());
+         }
+      }
+
+      /* What Encrypt64 wrote with the same key; "" when the value is empty, not Base64 or does not decrypt. */
+      public static string Decrypt64( string value, string key )
+      {
+         try
+         {
+            byte[] data = Convert.FromBase64String((value ?? "").Trim());
+            using ( Aes aes = Cipher(key) )
+            {
+               if ( data.Length <= aes.IV.Length ) return "";
+               byte[] iv = new byte[aes.IV.Length];
+               Array.Copy(data, iv, iv.Length);
+               aes.IV = iv;
+               using ( ICryptoTransform dec = aes.CreateDecryptor() )
+                  return Encoding.UTF8.GetString(dec.TransformFinalBlock(data, iv.Length, data.Length - iv.Length));
+            }
+         }
+         catch ( FormatException ) { return ""; }
+         catch ( CryptographicException ) { return ""; }
+      }
+
+      /* The application's own key (it encrypts the GX_SESSION_ID cookie): the site key. */
+      public static string GetServerKey( )
+      {
+         return GetSiteKey();
+      }
+
+      /* A new random key (a session's key), 32 hex digits. */
       public static string GetEncryptionKey( )
       {
          byte[] key = new byte[16];
@@ -31,40 +81,6 @@ namespace GeneXus.Encryption
       {
          using ( SHA256 sha = SHA256.Create() )
             return Hex(sha.ComputeHash(Encoding.UTF8.GetBytes(text ?? ""))).Substring(0, length);
-      }
-
-      public static string Encrypt64( string value, string key )
-      {
-         using ( Aes aes = NewAes(key) )
-         {
-            aes.GenerateIV();
-            byte[] plain = Encoding.UTF8.GetBytes(value ?? "");
-            byte[] cipher = aes.CreateEncryptor().TransformFinalBlock(plain, 0, plain.Length);
-            byte[] all = new byte[aes.IV.Length + cipher.Length];
-            aes.IV.CopyTo(all, 0);
-            cipher.CopyTo(all, aes.IV.Length);
-            return Convert.ToBase64String(all);
-         }
-      }
-
-      /* The plain text, or "" when the value was not encrypted with this key. */
-      public static string Decrypt64( string value, string key )
-      {
-         try
-         {
-            byte[] all = Convert.FromBase64String(value ?? "");
-            using ( Aes aes = NewAes(key) )
-            {
-               byte[] iv = new byte[16];
-               Array.Copy(all, iv, 16);
-               aes.IV = iv;
-               return Encoding.UTF8.GetString(aes.CreateDecryptor().TransformFinalBlock(all, 16, all.Length - 16));
-            }
-         }
-         catch ( Exception e ) when ( e is FormatException || e is CryptographicException || e is ArgumentException )
-         {
-            return "";
-         }
       }
 
       /* Encrypt64 in a form that travels in a URL (base64url, no padding). */
@@ -82,29 +98,8 @@ namespace GeneXus.Encryption
       /* A keyed hash (HMAC-SHA256) of the value, in base64. */
       public static string Sign( string value, string key )
       {
-         using ( HMACSHA256 hmac = new HMACSHA256(KeyBytes(key)) )
+         using ( HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes(key ?? "")) )
             return Convert.ToBase64String(hmac.ComputeHash(Encoding.UTF8.GetBytes(value ?? "")));
-      }
-
-      static Aes NewAes( string key )
-      {
-         Aes aes = Aes.Create();
-         aes.Key = KeyBytes(key);
-         aes.Mode = CipherMode.CBC;
-         aes.Padding = PaddingMode.PKCS7;
-         return aes;
-      }
-
-      /* 32 hex digits are the key's bytes; any other text is hashed into 16 bytes. */
-      static byte[] KeyBytes( string key )
-      {
-         key = (key ?? "").Trim();
-         if ( key.Length == 32 )
-         {
-            try { byte[] b = new byte[16]; for ( int i = 0; i < 16; i++ ) b[i] = Convert.ToByte(key.Substring(2 * i, 2), 16); return b; }
-            catch ( FormatException ) { }
-         }
-         using ( MD5 md5 = MD5.Create() ) return md5.ComputeHash(Encoding.UTF8.GetBytes(key));
       }
 
       static string Hex( byte[] bytes )

@@ -75,6 +75,7 @@ namespace GeneXus.Http
          if ( value is string ) return (string)value;
          if ( value is DateTime ) return ((DateTime)value).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
          if ( value is bool ) return (bool)value ? "true" : "false";
+         if ( value is GxUserType ) return ((GxUserType)value).ToJSonString();
          System.Collections.IEnumerable list = value as System.Collections.IEnumerable;
          if ( list != null )
          {
@@ -269,5 +270,14 @@ namespace GeneXus.Utils
       {
          return picture == "@!" ? (value ?? "").ToUpper() : (value ?? "");
       }
+   }
+}
+
+namespace GeneXus.Utils
+{
+   /* A simple collection's items can be listed (a hidden value shows them). */
+   public partial class GxSimpleCollection<T> : System.Collections.IEnumerable
+   {
+      public System.Collections.IEnumerator GetEnumerator( ) { return items.GetEnumerator(); }
    }
 }
