@@ -50,6 +50,8 @@ CREATE TABLE [Parametr] (
   [ParParamet] NVARCHAR(10) NOT NULL,
   [ParIndice] SMALLINT NOT NULL,
   [ParValorCa] NVARCHAR(100) NOT NULL DEFAULT '',
+  [ParValorNu] DECIMAL(4,0) NOT NULL DEFAULT 0,
+  [ParValorFe] DATE NOT NULL DEFAULT '1753-01-01',
   [ParBinario] BLOB NULL,
   PRIMARY KEY ([ParTabla], [ParParamet], [ParIndice])
 );
