@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 PORT=${PORT:-8080}
 FCGI_PORT=${FCGI_PORT:-9000}
 DB=${DB:-$PWD/run/planlicencia.db}
-mkdir -p run
+mkdir -p run/adjuntos
 dotnet build PlanLicencia.csproj -nologo -v q
 if [ ! -f "$DB" ]; then
   sqlite3 "$DB" < db/schema.sql

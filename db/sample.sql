@@ -15,7 +15,7 @@ INSERT INTO [FunCar] ([FunCarId], [FunCarDesc]) VALUES (20, 'Jefe de sección');
 INSERT INTO [Funciona] ([FunId], [FunApeNom], [FunNom1], [FunApe1]) VALUES (1001, 'Pérez, Ana', 'Ana', 'Pérez');
 INSERT INTO [Funciona] ([FunId], [FunApeNom], [FunNom1], [FunApe1]) VALUES (1002, 'Gómez, Luis', 'Luis', 'Gómez');
 
-INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorCa]) VALUES ('Funciona', 'RutaAdjun', 0, 'run\adjuntos');
+INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorCa]) VALUES ('Funciona', 'RutaAdjun', 0, '..\run\adjuntos');
 INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorCa]) VALUES ('AGSMTP', 'host', 0, '127.0.0.1');
 INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorNu]) VALUES ('AGSMTP', 'PUERTOSMTP', 0, 2525);
 INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorNu]) VALUES ('AGSMTP', 'autentica', 0, 0);
