@@ -1,6 +1,18 @@
 -- Plan de licencias: the tables and columns the program's cursors name (SQLite).
 -- Tables in alphabetical order. Dates are kept as 'yyyy-MM-dd'; the empty date is '1753-01-01'.
 
+CREATE TABLE [Auditori] (
+  [AudCorrela] BIGINT NOT NULL,
+  [AudLinea] SMALLINT NOT NULL,
+  [AudFecha] DATE NULL,
+  [AudHora] NVARCHAR(8) NULL,
+  [TarCodigo] SMALLINT NULL,
+  [AudDescrip] NVARCHAR(200) NULL,
+  [AudFunId] INT NULL,
+  [UsuNombre] NVARCHAR(40) NOT NULL DEFAULT '',
+  PRIMARY KEY ([AudCorrela], [AudLinea])
+);
+
 CREATE TABLE [CargosFu] (
   [FunId] INT NOT NULL,
   [FunAL] SMALLINT NOT NULL,
@@ -8,6 +20,48 @@ CREATE TABLE [CargosFu] (
   [FunFecIngr] DATE NOT NULL DEFAULT '1753-01-01',
   [FunFecBaja] DATE NOT NULL DEFAULT '1753-01-01',
   PRIMARY KEY ([FunId], [FunAL])
+);
+
+CREATE TABLE [Cronogra] (
+  [CroFecha] DATE NOT NULL,
+  [CroFunId] INT NOT NULL,
+  [CroNroJorn] SMALLINT NOT NULL,
+  [CroGHId] NVARCHAR(10) NOT NULL,
+  [HMId] SMALLINT NULL,
+  [CroHsExtra] DECIMAL(5,2) NULL,
+  [CroHIng1] DECIMAL(5,2) NULL,
+  [CroHSal1] DECIMAL(5,2) NULL,
+  [CroHIng2] DECIMAL(5,2) NULL,
+  [CroHSal2] DECIMAL(5,2) NULL,
+  [CroCCId] NVARCHAR(12) NULL,
+  [CroObserva] NVARCHAR(200) NOT NULL DEFAULT '',
+  [TipoObsCod] NVARCHAR(10) NOT NULL DEFAULT '',
+  [CroPLiCorr] INT NOT NULL DEFAULT 0,
+  PRIMARY KEY ([CroFecha], [CroFunId], [CroNroJorn], [CroGHId])
+);
+
+CREATE TABLE [Ficha] (
+  [FunId] INT NOT NULL,
+  [FicCorrel] INT NOT NULL,
+  [FicFec] DATE NULL,
+  [FicCod] NVARCHAR(6) NULL,
+  [FicAnot] NVARCHAR(500) NULL,
+  [FicAdjunto] NVARCHAR(100) NULL,
+  [FicPLiCorr] BIGINT NULL,
+  [FicNumero] INT NOT NULL DEFAULT 0,
+  [FicCorLiq] INT NOT NULL DEFAULT 0,
+  [FicFecLeid] DATE NOT NULL DEFAULT '1753-01-01',
+  [FicHorLeid] NVARCHAR(8) NOT NULL DEFAULT '',
+  PRIMARY KEY ([FunId], [FicCorrel])
+);
+
+CREATE TABLE [Ficha1] (
+  [FunId] INT NOT NULL,
+  [FicCorrel] INT NOT NULL,
+  [FicCorrAdj] INT NOT NULL,
+  [FicDocAdju] NVARCHAR(100) NULL,
+  [FicDocSize] BIGINT NULL,
+  PRIMARY KEY ([FunId], [FicCorrel], [FicCorrAdj])
 );
 
 CREATE TABLE [FunAtrCo] (
@@ -21,6 +75,15 @@ CREATE TABLE [FunAtrib] (
   [FunAId] SMALLINT NOT NULL PRIMARY KEY,
   [FunATabla] NCHAR(1) NOT NULL,
   [FunADescri] NVARCHAR(50) NOT NULL
+);
+
+-- The supervisors of each value (group) of a supervision attribute, and whether each takes the mail notifications.
+CREATE TABLE [FunAtrSu] (
+  [FunAId] SMALLINT NOT NULL,
+  [AtrCCod] NVARCHAR(200) NOT NULL,
+  [FunASupId] INT NOT NULL,
+  [FunASNotif] BIT NOT NULL DEFAULT 1,
+  PRIMARY KEY ([FunAId], [AtrCCod], [FunASupId])
 );
 
 CREATE TABLE [FunAtrVa] (
@@ -42,7 +105,17 @@ CREATE TABLE [Funciona] (
   [FunNom1] NVARCHAR(20) NOT NULL DEFAULT '',
   [FunNom2] NVARCHAR(20) NOT NULL DEFAULT '',
   [FunApe1] NVARCHAR(20) NOT NULL DEFAULT '',
-  [FunApe2] NVARCHAR(20) NOT NULL DEFAULT ''
+  [FunApe2] NVARCHAR(20) NOT NULL DEFAULT '',
+  [FunEmail] NVARCHAR(200) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE [HorMarca] (
+  [HMId] SMALLINT NOT NULL PRIMARY KEY,
+  [HMHIng1] DECIMAL(5,2) NOT NULL DEFAULT 0,
+  [HMHSal1] DECIMAL(5,2) NOT NULL DEFAULT 0,
+  [HMHIng2] DECIMAL(5,2) NOT NULL DEFAULT 0,
+  [HMHSal2] DECIMAL(5,2) NOT NULL DEFAULT 0,
+  [HMHsExtras] DECIMAL(5,2) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE [Parametr] (
