@@ -37,7 +37,7 @@ namespace PlanLicencia.Tests
       [Fact]
       public void PlanLice_InsertReadNavigateUpdateDelete( )
       {
-         using ( TestDb db = new TestDb("INSERT INTO [Funciona] VALUES (1,'Pérez, Ana','Ana','','Pérez','');" +
+         using ( TestDb db = new TestDb("INSERT INTO [Funciona] ([FunId],[FunApeNom],[FunNom1],[FunNom2],[FunApe1],[FunApe2]) VALUES (1,'Pérez, Ana','Ana','','Pérez','');" +
             "INSERT INTO [CargosFu] VALUES (1,1,3,'2020-03-01','1753-01-01');INSERT INTO [FunCar] VALUES (3,'Analista');" +
             "INSERT INTO [TipoLice]([TLicId],[TLicDes],[TLicTipo],[TLicFecFin]) VALUES ('LA','Licencia anual','LA','H');") )
          {
