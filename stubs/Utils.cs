@@ -264,7 +264,7 @@ namespace GeneXus.Utils
       }
    }
 
-   public class GxFile
+   public partial class GxFile
    {
       readonly string basePath;
       string source = "";
