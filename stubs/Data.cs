@@ -54,12 +54,12 @@ namespace GeneXus.Data.NTier
    using GeneXus.Data.ADO;
    using GeneXus.Data.NTier.ADO;
 
-   public interface IGxDataStore
+   public partial interface IGxDataStore
    {
       string Name { get; }
    }
 
-   public class GxDataStore : IGxDataStore
+   public partial class GxDataStore : IGxDataStore
    {
       public GxDataStore( string name ) { Name = name; }
       public string Name { get; private set; }

@@ -2,14 +2,11 @@ using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.Programs.tplanlicencia_services;
 using System;
 using System.Data.SqlTypes;
 using GeneXus.Data;
 using GeneXus.Data.ADO;
 using GeneXus.Procedure;
-using GeneXus.XML;
-using GeneXus.Search;
 using System.Xml.Serialization;
 using System.Threading;
 namespace GeneXus.Programs {
