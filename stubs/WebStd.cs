@@ -37,7 +37,7 @@ namespace GeneXus.Http
 
       public static void gx_div_start( IGxContext context, string id, int visible, string cssClass )
       {
-         context.WriteHtmlTextNl("<div id=\"" + A(id) + "\" class=\"" + A(cssClass) + "\"" + Hidden(visible) + ">");
+         context.WriteHtmlTextNl("<div" + (id == "" ? "" : " id=\"" + A(id) + "\"") + " class=\"" + A(cssClass) + "\"" + Hidden(visible) + ">");
       }
 
       public static void gx_div_end( IGxContext context )
@@ -47,7 +47,7 @@ namespace GeneXus.Http
 
       public static void gx_label_ctrl( IGxContext context, string id, string forControl, string caption, int visible )
       {
-         context.WriteHtmlTextNl("<label id=\"" + A(id) + "\"" + (forControl == "" ? "" : " for=\"" + A(forControl) + "\"") + Hidden(visible) + ">" + H(caption) + "</label>");
+         context.WriteHtmlTextNl("<label" + (id == "" ? "" : " id=\"" + A(id) + "\"") + (forControl == "" ? "" : " for=\"" + A(forControl) + "\"") + Hidden(visible) + ">" + H(caption) + "</label>");
       }
 
       /* A label that fires an event when clicked (posts _EventName). */

@@ -121,10 +121,10 @@ namespace PlanLicencia.Tests
          Assert.Equal("Pérez, Ana", Value(html, "FUNAPENOM"));
          Assert.Equal("Administrativo", Value(html, "FUNCARDESC"));
          Assert.Contains(">Licencia anual<", html);
-         Assert.Contains(">Licencia por matrimonio<", html);
+         Assert.Contains(">Licencia por estudio<", html);
          Assert.Equal("LA|Licencia anual", Selected(html, "TLICID"));
-         Assert.NotNull(Value(html, "vDIASGENERADOS"));
-         Assert.NotNull(Value(html, "vDIASFALTANTES"));
+         Assert.Equal("20", Value(html, "vDIASGENERADOS"));
+         Assert.Equal("0", Value(html, "vDIASFALTANTES"));
          Assert.Equal("SO|Solicitud", Selected(html, "PLIESTADO"));
          Assert.Contains("<select id=\"PLIESTADO\" disabled", html);
          Assert.Contains("value=\"EENTER.\"", html);
@@ -160,14 +160,20 @@ namespace PlanLicencia.Tests
       public void Supervisor_GetsTheStateAndObservations( )
       {
          HttpResponseMessage r;
-         string html = Open(site.Browser(), Start(1002, "INS", 0, "S"), out r);
+         string ins = Open(site.Browser(), Start(1002, "INS", 0, "S"), out r);
          Assert.Equal(HttpStatusCode.OK, r.StatusCode);
-         Assert.Contains("<select id=\"PLIESTADO\" name=\"PLIESTADO\"", html);
-         Assert.Equal("N|", Selected(html, "PLIESTADO"));
-         Assert.DoesNotMatch("name=\"PLIOBSSUPE\"[^>]*readonly", html);
+         Assert.Contains("<select id=\"PLIESTADO\" name=\"PLIESTADO\"", ins);
+         Assert.Equal("N|", Selected(ins, "PLIESTADO"));
+         Assert.Contains(">Licencia por matrimonio<", ins);
 
-         string employee = Open(site.Browser(), Start(1001, "INS", 0, "N"), out r);
+         string upd = Open(site.Browser(), Start(1002, "UPD", 7, "S"), out r);
+         Assert.Contains("<select id=\"PLIESTADO\" disabled", upd);
+         Assert.DoesNotMatch("name=\"PLIOBSSUPE\"[^>]*readonly", upd);
+         Assert.DoesNotMatch("name=\"PLIFECINIC\"[^>]*readonly", upd);
+
+         string employee = Open(site.Browser(), Start(1001, "UPD", 7, "N"), out r);
          Assert.Matches("name=\"PLIOBSSUPE\"[^>]*readonly", employee);
+         Assert.DoesNotMatch("name=\"PLIOBSFUN\"[^>]*readonly", employee);
       }
 
       [Fact]

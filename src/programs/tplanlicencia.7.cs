@@ -25,8 +25,16 @@ namespace GeneXus.Programs {
          dsDefault = context.GetDataStore("Default");
       }
 
+      protected void createObjects( )
+      {
+         cmbTLicId = new GXCombobox();
+         cmbPLiEstado = new GXCombobox();
+         chkPLiAceptad = new GXCheckbox();
+      }
+
       public override void webExecute( )
       {
+         createObjects();
          initialize();
          INITENV( ) ;
          INITTRN( ) ;
@@ -57,6 +65,14 @@ namespace GeneXus.Programs {
 
       protected void Draw( )
       {
+         /* The state combo shows an insert's default state: the rule init_web_controls applies to an empty state,
+            again now that the Start event has set the default. */
+         if ( IsIns( ) && ( cmbPLiEstado.ItemCount > 0 ) && String.IsNullOrEmpty(StringUtil.RTrim( A1305PLiEstado)) )
+         {
+            A1305PLiEstado = AV25PLiEstadoDefault;
+            n1305PLiEstado = false;
+            AssignAttri("", false, "A1305PLiEstado", A1305PLiEstado);
+         }
          GxWebStd.gx_div_start( context, divMaintable_Internalname, 1, "Table");
          GxWebStd.gx_div_start( context, tblTable1_Internalname, 1, "Table");
          GxWebStd.gx_div_start( context, divTable9_Internalname, 1, "Table");
