@@ -131,12 +131,13 @@ namespace GeneXus.Http
       protected void enableOutput( ) { context.OutputEnabled = true; }
       protected void disableOutput( ) { context.OutputEnabled = false; }
 
-      /* A plain page request is always valid; an ajax call must bring the token the page sent (SendSecurityToken). */
+      /* A plain page request is always valid; an ajax call must bring the token the page sent (SendSecurityToken),
+         in the header X-Ajax-Security-Token or the posted value AJAX_SECURITY_TOKEN. */
       protected bool IsValidAjaxCall( bool insideAjaxCall )
       {
          if ( !insideAjaxCall ) return true;
          HttpRequest request = context.HttpContext.Request;
-         string sent = request.Headers["AJAX_SECURITY_TOKEN"] ?? request.Form["AJAX_SECURITY_TOKEN"];
+         string sent = request.Headers["X-Ajax-Security-Token"] ?? request.Form["AJAX_SECURITY_TOKEN"];
          string token = context.GetSession().Get("GX_AJAX_SECURITY_TOKEN");
          if ( !String.IsNullOrEmpty(token) && sent == token ) return true;
          context.HttpContext.Response.StatusCode = 403;
