@@ -145,7 +145,8 @@ namespace GeneXus.Http
          return false;
       }
 
-      /* Runs the public handler named (e.g. Valid_Plifecfin) and answers the values it assigned as JSON. */
+      /* Runs the public handler named (e.g. Valid_Plifecfin): the values its event's metadata lists as input (iparms)
+         are read from the posted form into the page's fields, the handler runs, and what it assigned is answered as JSON. */
       protected void dyncall( string handler )
       {
          MethodInfo method = GetType().GetMethod(handler, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
@@ -155,9 +156,52 @@ namespace GeneXus.Http
             context.HttpContext.Response.StatusCode = 404;
             return;
          }
+         SetInputs(HandlerMetadata(handler));
          method.Invoke(this, null);
          context.HttpContext.Response.ContentType = "application/json";
          AddString(AjaxResponse());
+      }
+
+      string HandlerMetadata( string handler )
+      {
+         if ( eventMetadata.Count == 0 ) InitializeDynEvents();
+         foreach ( string metadata in eventMetadata.Values )
+            if ( metadata.Contains("handler:'" + handler + "'") ) return metadata;
+         return "";
+      }
+
+      /* {av:'A1302PLiFecInic',fld:'PLIFECINIC',...}: the field A1302PLiFecInic takes the posted PLIFECINIC;
+         {av:'cmbTLicId'} before {av:'A1300TLicId',fld:'TLICID'}: the combo's current value is that posted value too. */
+      void SetInputs( string metadata )
+      {
+         int start = metadata.IndexOf("iparms:[", StringComparison.Ordinal), end = metadata.IndexOf(",oparms:", StringComparison.Ordinal);
+         if ( start < 0 ) return;
+         string iparms = metadata.Substring(start, (end < 0 ? metadata.Length : end) - start);
+         GeneXus.WebControls.GXCombobox combo = null;
+         foreach ( System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(iparms, @"\{av:'([^']*)'(?:,fld:'([^']*)')?[^}]*\}") )
+         {
+            FieldInfo field = GetType().GetField(m.Groups[1].Value, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            if ( field == null ) continue;
+            if ( !m.Groups[2].Success )
+            {
+               combo = field.GetValue(this) as GeneXus.WebControls.GXCombobox;
+               continue;
+            }
+            Type t = field.FieldType;
+            if ( !(t.IsPrimitive || t == typeof(decimal) || t == typeof(string) || t == typeof(DateTime)) ) continue;
+            string posted = cgiGet(m.Groups[2].Value);
+            if ( combo != null ) { combo.CurrentValue = posted; combo = null; }
+            field.SetValue(this, FromForm(posted, field.FieldType));
+         }
+      }
+
+      /* A posted value as the page wrote it: numbers with ',' as decimal separator, dates dd/MM/yy. */
+      object FromForm( string posted, Type type )
+      {
+         if ( type == typeof(string) ) return posted;
+         if ( type == typeof(bool) ) return StringUtil.StrToBool(posted);
+         if ( type == typeof(DateTime) ) return context.localUtil.CToT(posted, 0);
+         return Convert.ChangeType(context.localUtil.CToN(posted, ",", "."), type, System.Globalization.CultureInfo.InvariantCulture);
       }
 
       /* The JSON of what the page assigned: attributes, control properties and messages. */
