@@ -31,6 +31,64 @@ namespace PlanLicencia.Tests
          }
       }
    
+      [Fact]
+      public void Audit_WritesOneRowPerLineOf200UnderTheNextCorrelative( )
+      {
+         using ( TestDb db = new TestDb("INSERT INTO [Auditori] ([AudCorrela],[AudLinea],[AudDescrip]) VALUES (41,1,'anterior');") )
+         {
+            string texto = "";
+            for ( int i = 0; i < 45; i++ ) texto += "palabra" + (i % 10) + " ";
+            texto = texto + "fin" + new string('x', 447 - texto.Length);
+            Assert.Equal(450, texto.Length);
+            short tarea = 14;
+            int funId = 7;
+            new paudit2(db.Context).execute(ref tarea, ref funId, ref texto);
+            Assert.Equal(3L, db.Scalar("SELECT COUNT(*) FROM [Auditori] WHERE [AudCorrela]=42 AND [TarCodigo]=14 AND [AudFunId]=7 AND [AudFecha]=date('now','localtime') AND length([AudDescrip]) <= 200"));
+            Assert.Equal(texto, db.Scalar("SELECT group_concat([AudDescrip], ' ') FROM (SELECT [AudDescrip] FROM [Auditori] WHERE [AudCorrela]=42 ORDER BY [AudLinea])"));
+         }
+      }
+
+      [Fact]
+      public void Attachment_StoresTheChosenFileAndRecordsItInTheEmployeesFileRefusesAnExtensionNotAllowed( )
+      {
+         string carpeta = Path.Combine(Path.GetTempPath(), "adj_" + Guid.NewGuid().ToString("N"));
+         Directory.CreateDirectory(carpeta);
+         using ( TestDb db = new TestDb(@"INSERT INTO [Parametr] ([ParTabla],[ParParamet],[ParIndice],[ParValorCa]) VALUES ('Funciona','RutaAdjun',0,'" + carpeta + @"');
+            INSERT INTO [TipoLice] ([TLicId],[TLicFicCod]) VALUES ('EST','EST');
+            INSERT INTO [PlanLice] ([PLiCorrel],[FunId],[FunAL],[TLicId]) VALUES (40,7,1,'EST');") )
+         {
+            string ini = new getpathapplication(db.Context).executeUdp() + "filtro_adjuntos.ini";
+            File.WriteAllText(ini, "extensionadjunto=pdf-png\n");
+            try
+            {
+               short error;
+               string mensaje;
+               File.WriteAllText(Path.Combine(carpeta, "informe.PDF"), "%PDF");
+               db.Context.GetSession().Set("Archivo_Licencia_A_Guardar", Path.Combine(carpeta, "informe.PDF"));
+               new pguardaradjuntolicencia(db.Context).execute(40, 7, out error, out mensaje);
+               Assert.Equal(0, error);
+               Assert.Equal("%PDF", File.ReadAllText(Path.Combine(carpeta, "Adjunto_Licencia_40_7.pdf")));
+               Assert.Equal("", db.Context.GetSession().Get("Archivo_Licencia_A_Guardar"));
+               Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM [Ficha] WHERE [FunId]=7 AND [FicPLiCorr]=40 AND [FicCod]='EST' AND [FicAdjunto]='Adjunto_Licencia_40_7.pdf' AND [FicFec]=date('now','localtime')"));
+               Assert.Equal(4L, db.Scalar("SELECT [FicDocSize] FROM [Ficha1] WHERE [FunId]=7 AND [FicCorrAdj]=1 AND [FicDocAdju]='Adjunto_Licencia_40_7.pdf'"));
+
+               File.WriteAllText(Path.Combine(carpeta, "foto.png"), "PNG!!");
+               db.Context.GetSession().Set("Archivo_Licencia_A_Guardar", Path.Combine(carpeta, "foto.png"));
+               new pguardaradjuntolicencia(db.Context).execute(40, 7, out error, out mensaje);
+               Assert.False(File.Exists(Path.Combine(carpeta, "Adjunto_Licencia_40_7.pdf")));
+               Assert.Equal("Adjunto_Licencia_40_7.png|5", db.Scalar("SELECT f.[FicAdjunto] || '|' || a.[FicDocSize] FROM [Ficha] f JOIN [Ficha1] a ON a.[FunId]=f.[FunId] AND a.[FicCorrel]=f.[FicCorrel]"));
+               Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM [Ficha1]"));
+
+               db.Context.GetSession().Set("Archivo_Licencia_A_Guardar", Path.Combine(carpeta, "programa.exe"));
+               new pguardaradjuntolicencia(db.Context).execute(40, 7, out error, out mensaje);
+               Assert.Equal(1, error);
+               Assert.Equal("Tipo de archivo no permitido", mensaje);
+               Assert.Equal("Error en adjunto de licencia Id 40. Tipo de archivo no permitido", db.Scalar("SELECT [AudDescrip] FROM [Auditori] WHERE [TarCodigo]=27"));
+            }
+            finally { File.Delete(ini); Directory.Delete(carpeta, true); }
+         }
+      }
+
       /* E123I2's loop with S132/S152 as the transaction runs them, the AGSMTP rows pointing at a sink of the test. */
       [Fact]
       public void Notification_MailsTheTemplateToEachAddressOfTheGroupsSupervisorsWhoTakeIt( )
