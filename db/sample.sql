@@ -8,12 +8,16 @@ INSERT INTO [FunAtrCo] ([FunAId], [AtrCCod], [AtrCDes]) VALUES (5, 'ADM', 'Admin
 INSERT INTO [FunAtrib] ([FunAId], [FunATabla], [FunADescri]) VALUES (5, 'F', 'Grupo de supervisión');
 INSERT INTO [FunAtrVa] ([FunId], [FunAL], [FunAId], [FunAValor]) VALUES (1001, 1, 5, 'ADM');
 INSERT INTO [FunAtrVa] ([FunId], [FunAL], [FunAId], [FunAValor]) VALUES (1002, 1, 5, 'ADM');
+INSERT INTO [FunAtrSu] ([FunAId], [AtrCCod], [FunASupId], [FunASNotif]) VALUES (5, 'ADM', 1002, 1);
 
 INSERT INTO [FunCar] ([FunCarId], [FunCarDesc]) VALUES (10, 'Administrativo');
 INSERT INTO [FunCar] ([FunCarId], [FunCarDesc]) VALUES (20, 'Jefe de sección');
 
 INSERT INTO [Funciona] ([FunId], [FunApeNom], [FunNom1], [FunApe1]) VALUES (1001, 'Pérez, Ana', 'Ana', 'Pérez');
-INSERT INTO [Funciona] ([FunId], [FunApeNom], [FunNom1], [FunApe1]) VALUES (1002, 'Gómez, Luis', 'Luis', 'Gómez');
+INSERT INTO [Funciona] ([FunId], [FunApeNom], [FunNom1], [FunApe1], [FunEmail]) VALUES (1002, 'Gómez, Luis', 'Luis', 'Gómez', 'luis.gomez@localhost');
+
+-- The working hours a leave of type CAP puts in the schedule (Cronogra): none.
+INSERT INTO [HorMarca] ([HMId], [HMHIng1], [HMHSal1], [HMHIng2], [HMHSal2], [HMHsExtras]) VALUES (1, 0, 0, 0, 0, 0);
 
 INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorCa]) VALUES ('Funciona', 'RutaAdjun', 0, '..\run\adjuntos');
 INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorCa]) VALUES ('AGSMTP', 'host', 0, '127.0.0.1');
