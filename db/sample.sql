@@ -28,7 +28,7 @@ INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorNu]) VAL
 INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorNu]) VALUES ('PLANLICEN', 'MODSOLICIT', 0, 1);
 
 -- TLicFecFin: 'H' counts working days (Monday to Friday), any other value ('C') calendar days.
-INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicFecFin], [TLicReqAce]) VALUES ('LA', 'Licencia anual', 'LA', 'H', 'S');
-INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicFecFin], [TLicCantMa], [TLicReqAce]) VALUES ('MAT', 'Licencia por matrimonio', 'LE', 'C', 15, 'S');
+INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicFecFin], [TLicReqAce]) VALUES ('LA', 'Licencia anual', 'LA', 'H', 'N');
+INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicFecFin], [TLicCantMa], [TLicReqAce]) VALUES ('MAT', 'Licencia por matrimonio', 'LE', 'C', 15, 'N');
 INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicFecFin], [TLicReqAce], [TLicFicCod]) VALUES ('EST', 'Licencia por estudio', 'LE', 'H', 'N', 'EST');
 INSERT INTO [TipoLice] ([TLicId], [TLicDes], [TLicTipo], [TLicFecFin], [TLicReqAce], [TLicHMId]) VALUES ('CAP', 'Capacitación', 'LE', 'H', 'N', 1);

@@ -50,9 +50,9 @@ CREATE TABLE [Parametr] (
   [ParParamet] NVARCHAR(10) NOT NULL,
   [ParIndice] SMALLINT NOT NULL,
   [ParValorCa] NVARCHAR(100) NOT NULL DEFAULT '',
-  [ParValorNu] DECIMAL(4,0) NOT NULL DEFAULT 0,
-  [ParValorFe] DATE NOT NULL DEFAULT '1753-01-01',
   [ParBinario] BLOB NULL,
+  [ParValorNu] NUMERIC(18,6) NOT NULL DEFAULT 0,
+  [ParValorFe] DATE NOT NULL DEFAULT '1753-01-01',
   PRIMARY KEY ([ParTabla], [ParParamet], [ParIndice])
 );
 

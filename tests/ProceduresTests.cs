@@ -43,7 +43,7 @@ namespace PlanLicencia.Tests
       [Fact]
       public void Pparlb_WritesTheStoredFileWithItsExtension( )
       {
-         using ( TestDb db = new TestDb("INSERT INTO [Parametr]([ParTabla],[ParParamet],[ParIndice],[ParValorCa],[ParBinario]) VALUES ('PlanEnvSol','PlantSoliH',0,'html',X'3C703E6869');") )
+         using ( TestDb db = new TestDb("INSERT INTO [Parametr] ([ParTabla], [ParParamet], [ParIndice], [ParValorCa], [ParBinario]) VALUES ('PlanEnvSol','PlantSoliH',0,'html',X'3C703E6869');") )
          {
             string ruta, ext;
             short ret;
