@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Threading;
 using GeneXus.Application;
+using GeneXus.Http;
 using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Utils;
