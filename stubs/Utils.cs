@@ -148,7 +148,7 @@ namespace GeneXus.Utils
       public string Format( DateTime value, string picture )
       {
          if ( DateTimeUtil.IsEmpty(value) ) return picture.Replace('9', ' ');
-         return value.ToString(picture.Length > 8 ? "dd/MM/yyyy" : "dd/MM/yy", CultureInfo.InvariantCulture);
+         return value.ToString(picture.Contains(":") ? "dd/MM/yy HH:mm" : picture.Length > 8 ? "dd/MM/yyyy" : "dd/MM/yy", CultureInfo.InvariantCulture);
       }
 
       public string DToC( DateTime d, int yearFormat, string sep )

@@ -190,7 +190,7 @@ namespace PlanLicencia.Tests
          {
             TcpClient c;
             try { c = listener.AcceptTcpClient(); } catch ( SocketException ) { return; } catch ( ObjectDisposedException ) { return; }
-            using ( c )
+            try
             {
                StreamReader r = new StreamReader(c.GetStream(), Encoding.ASCII);
                StreamWriter w = new StreamWriter(c.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
@@ -215,6 +215,8 @@ namespace PlanLicencia.Tests
                }
                if ( msg.Length > 0 ) messages.Add(msg.ToString());
             }
+            catch ( IOException ) { }
+            finally { c.Close(); }
          }
       }
 

@@ -99,7 +99,7 @@ namespace PlanLicencia.Tests
          return response.Content.ReadAsStringAsync().Result;
       }
 
-      static string Value( string html, string name )
+      internal static string Value( string html, string name )
       {
          Match m = Regex.Match(html, "<input[^>]*name=\"" + name + "\"[^>]*value=\"([^\"]*)\"");
          return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : null;

@@ -247,16 +247,19 @@ namespace GeneXus.Programs {
 
       protected void ConfirmValues3I0( )
       {
-         /* What was saved is the row's value from now on. */
-         O1309TLicDes = A1309TLicDes;
-         O1301PLiDias = A1301PLiDias;
-         O1302PLiFecInic = A1302PLiFecInic;
-         O1303PLiFecFin = A1303PLiFecFin;
-         O1304PLiFecRein = A1304PLiFecRein;
-         O1305PLiEstado = A1305PLiEstado;
-         O1306PLiAceptad = A1306PLiAceptad;
-         O1307PLiObsFun = A1307PLiObsFun;
-         O1308PLiObsSupe = A1308PLiObsSupe;
+         /* What was saved is the row as the concurrency check knows it from now on; the old values (O) stay for After Trn. */
+         Z1305PLiEstado = A1305PLiEstado;
+         Z1306PLiAceptad = A1306PLiAceptad;
+         Z1349PLiCantDia = A1349PLiCantDia;
+         Z1346PLiFecModi = A1346PLiFecModi;
+         Z1348PLiAnioGoz = A1348PLiAnioGoz;
+         Z1301PLiDias = A1301PLiDias;
+         Z1302PLiFecInic = A1302PLiFecInic;
+         Z1303PLiFecFin = A1303PLiFecFin;
+         Z1304PLiFecRein = A1304PLiFecRein;
+         Z1307PLiObsFun = A1307PLiObsFun;
+         Z1308PLiObsSupe = A1308PLiObsSupe;
+         Z1300TLicId = A1300TLicId;
       }
 
       protected void assign_properties_default( )
