@@ -187,6 +187,7 @@ namespace GeneXus.Programs {
                            AV60FechaHora = DateTimeUtil.Now( context);
                            GXt_int10 = AV61error;
                            new enviarcorreo(context ).executeSubmit(  AV70NombreRemitente,  AV67FunEmailAux,  AV38direccion,  AV56usuario,  AV49pwd,  AV43host,  AV35autentica,  AV34asunto,  AV36cuerpo,  AV37cuerpoHTML,  AV48PuertoSMTP,  AV52SSL_TLS, out  GXt_int10) ;
+                           AV61error = GXt_int10;
                            if ( AV61error == 0 )
                            {
                               Gx_msg = StringUtil.Trim( AV67FunEmailAux)+" - enviado "+context.localUtil.Format(AV60FechaHora, "99/99/99 99:99");
