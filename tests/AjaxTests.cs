@@ -133,14 +133,14 @@ namespace PlanLicencia.Tests
          upload.Add(new ByteArrayContent(Encoding.UTF8.GetBytes("certificado de examen")), "archivo", "certificado.pdf");
          Assert.Contains("certificado.pdf", Text(Upload(browser, selfile, upload)));
 
-         DateTime monday = new DateTime(Year, 1, 8);
-         while ( monday.DayOfWeek != DayOfWeek.Monday ) monday = monday.AddDays(1);
-         html = Text(Post(browser, html, null, "_EventName", "EENTER.", "PLIFECINIC", Dmy(monday), "PLIFECFIN", Dmy(monday.AddDays(2)),
-                          "PLIDIAS", "3", "PLIFECREIN", Dmy(monday.AddDays(3)), "PLIOBSFUN", "Examen"));
+         DateTime dia = DateTime.Today;
+         while ( dia.DayOfWeek == DayOfWeek.Saturday || dia.DayOfWeek == DayOfWeek.Sunday ) dia = dia.AddDays(-1);
+         html = Text(Post(browser, html, null, "_EventName", "EENTER.", "PLIFECINIC", Dmy(dia), "PLIFECFIN", Dmy(dia),
+                          "PLIDIAS", "1", "PLIFECREIN", Dmy(dia.AddDays(dia.DayOfWeek == DayOfWeek.Friday ? 3 : 1)), "PLIOBSFUN", "Examen"));
          object correl = site.Db.Scalar("SELECT [PLiCorrel] FROM [PlanLice] WHERE [TLicId] = 'EST' AND [PLiObsFun] = 'Examen'");
          Assert.NotNull(correl);
          Assert.Equal("certificado de examen", File.ReadAllText(Path.Combine(adjuntos, "Adjunto_Licencia_" + correl + "_1001.pdf")));
-         /* a start before today: the warning shows in showmsg.aspx */
+         /* a start today or before: the warning shows in showmsg.aspx */
          string showmsg = WebUtility.HtmlDecode(Regex.Match(html, "<a class=\"gx-popup\" href=\"(showmsg.aspx\\?[^\"]*)\"").Groups[1].Value);
          Assert.Contains("<p id=\"mensaje\">Aviso: La fecha inicio es anterior a la de hoy</p>", Text(Get(browser, showmsg)));
       }
