@@ -1,15 +1,10 @@
 // Stand-in for the GeneXus .NET runtime (GxClasses): a data store's smart cache provider.
-// Nothing is cached here (every cursor is GxCacheFrequency.OFF); it keeps when each table was last updated.
-using System;
-using System.Collections.Generic;
-
+// Nothing is cached here (every cursor is GxCacheFrequency.OFF), so an updated table leaves nothing to invalidate.
 namespace GeneXus.Data.NTier
 {
    public class SmartCacheProvider
    {
-      readonly Dictionary<string, DateTime> updated = new Dictionary<string, DateTime>();
-
-      public void SetUpdated( string table ) { updated[table] = DateTime.Now; }
+      public void SetUpdated( string table ) { }
    }
 
    public partial interface IGxDataStore

@@ -55,7 +55,7 @@ namespace GeneXus.Application
          IGxDataStore ds;
          if ( !dataStores.TryGetValue(name, out ds) )
          {
-            ds = new GxDataStore(name);
+            ds = new GxDataStore();
             dataStores[name] = ds;
          }
          return ds;

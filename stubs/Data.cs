@@ -9,16 +9,12 @@ using Mono.Data.Sqlite;
 
 namespace GeneXus.Data
 {
-   public enum GXType { Int16, Int32, Int64, Decimal, Date, DateTime, NVarChar, VarChar, Char, NChar, Boolean, Blob, LongVarChar }
+   public enum GXType { Int16, Int32, Int64, Decimal, Date, DateTime, NVarChar, NChar }
 
    public static class GxErrorMask
    {
       public const int GX_NOMASK = 0;
-      public const int GX_MASKNOTFOUND = 1;
-      public const int GX_MASKDUPKEY = 2;
       public const int GX_MASKLOOPLOCK = 4;
-      public const int GX_MASKOBJEXIST = 8;
-      public const int GX_MASKFOREIGNKEY = 16;
    }
 
    public static class GxCacheFrequency
@@ -54,15 +50,8 @@ namespace GeneXus.Data.NTier
    using GeneXus.Data.ADO;
    using GeneXus.Data.NTier.ADO;
 
-   public partial interface IGxDataStore
-   {
-      string Name { get; }
-   }
-
    public partial class GxDataStore : IGxDataStore
    {
-      public GxDataStore( string name ) { Name = name; }
-      public string Name { get; private set; }
    }
 
    public static class DataStoreUtil
@@ -78,12 +67,10 @@ namespace GeneXus.Data.NTier
    {
       public ParDef( string name, GXType type, int length, int decimals )
       {
-         Name = name; Type = type; Length = length; Decimals = decimals;
+         Name = name; Type = type;
       }
       public string Name { get; set; }
       public GXType Type { get; set; }
-      public int Length { get; set; }
-      public int Decimals { get; set; }
       public bool Nullable { get; set; }
    }
 
@@ -92,21 +79,16 @@ namespace GeneXus.Data.NTier
       public CursorDef( string name, string stmt, bool hold, int errMask, bool blocked, IDataStoreHelper parent,
                         Object[] parmDefs, int fetchSize, int cacheFrequency, bool hasNested, bool forFirst )
       {
-         Name = name; Stmt = stmt; ErrMask = errMask; Parent = parent; ParmDefs = parmDefs ?? new Object[0];
-         IsSelect = true;
+         Stmt = stmt; ParmDefs = parmDefs ?? new Object[0];
       }
 
       public CursorDef( string name, string stmt, int errMask, Object[] parmDefs )
       {
-         Name = name; Stmt = stmt; ErrMask = errMask; ParmDefs = parmDefs ?? new Object[0];
+         Stmt = stmt; ParmDefs = parmDefs ?? new Object[0];
       }
 
-      public string Name { get; private set; }
       public string Stmt { get; private set; }
-      public int ErrMask { get; private set; }
-      public IDataStoreHelper Parent { get; private set; }
       public Object[] ParmDefs { get; private set; }
-      public bool IsSelect { get; private set; }
       public bool IsDynamic { get { return Stmt == "scmdbuf"; } }
    }
 
@@ -294,8 +276,6 @@ namespace GeneXus.Data.NTier
             case GXType.Int32:
             case GXType.Int64:
                return Convert.ToInt64(value);
-            case GXType.Boolean:
-               return Convert.ToBoolean(value) ? 1 : 0;
             default:
                return value is string ? ((string)value).TrimEnd() : value;
          }

@@ -237,13 +237,6 @@ namespace GeneXus.Http
          eventMetadata[eventName] = (eventMetadata.TryGetValue(eventName, out before) ? before : "") + metadata;
       }
 
-      protected string EventMetadata( string eventName )
-      {
-         if ( eventMetadata.Count == 0 ) InitializeDynEvents();
-         string metadata;
-         return eventMetadata.TryGetValue(eventName, out metadata) ? metadata : "";
-      }
-
       protected void AssignAttri( string prefix, bool sendAjax, string name, string value )
       {
          context.httpAjaxContext.ajax_rsp_assign_attri(prefix, sendAjax, name, value);

@@ -82,7 +82,6 @@ namespace GeneXus.Utils
    public static partial class NumberUtil
    {
       public static long Int( long value ) { return value; }
-      public static decimal Int( decimal value ) { return Decimal.Truncate(value); }
       public static decimal Round( decimal value, int dec ) { return Math.Round(value, dec, MidpointRounding.AwayFromZero); }
 
       /* The number a string holds, with decSep as decimal separator; 0 when it holds none. */
@@ -99,13 +98,11 @@ namespace GeneXus.Utils
          decimal d;
          return Decimal.TryParse(sb.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out d) ? d : 0;
       }
-      public static decimal Val( string s ) { return Val(s, "."); }
    }
 
    public static partial class DateTimeUtil
    {
       static readonly string[] DayNamesSpa = { "Domingo", "Lunes", "Martes", "Miércoles", "Jueves", "Viernes", "Sábado" };
-      static readonly string[] DayNamesEng = { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
 
       public static bool IsEmpty( DateTime d ) { return d.Date <= new DateTime(1753, 1, 1); }
       public static int Year( DateTime d ) { return IsEmpty(d) ? 0 : d.Year; }
@@ -120,11 +117,11 @@ namespace GeneXus.Utils
       public static DateTime ServerNow( IGxContext context, IDataStoreProvider provider ) { return DateTime.Now; }
       public static string ServerTime( IGxContext context, IDataStoreProvider provider ) { return DateTime.Now.ToString("HH:mm:ss"); }
 
-      /* The weekday's name in the language given ("spa" or "eng"). */
+      /* The weekday's name in Spanish, the language ("spa") every caller asks for. */
       public static string CDow( DateTime d, string language )
       {
          if ( IsEmpty(d) ) return "";
-         return (language == "spa" ? DayNamesSpa : DayNamesEng)[(int)d.DayOfWeek];
+         return DayNamesSpa[(int)d.DayOfWeek];
       }
 
       /* A date as a URL parameter: yyyyMMdd, empty for the empty date. */

@@ -14,7 +14,7 @@ namespace GeneXus.Utils
    {
       public class Item
       {
-         public string Text, Id, Control;
+         public string Text, Control;
          public int Type;
       }
 
@@ -27,7 +27,7 @@ namespace GeneXus.Utils
       public void addItem( string text, int type, string control, bool always ) { addItem(text, "", type, control, always); }
       public void addItem( string text, string id, int type, string control, bool always )
       {
-         Items.Add(new Item { Text = text ?? "", Id = id ?? "", Type = type, Control = control ?? "" });
+         Items.Add(new Item { Text = text ?? "", Type = type, Control = control ?? "" });
       }
    }
 }
