@@ -270,7 +270,6 @@ namespace GeneXus.Utils
 
       public string Source { get { return source; } set { source = value ?? ""; } }
       public int ErrCode { get; private set; }
-      public string ErrDescription { get; private set; }
 
       string FullName { get { string s = GxPath.Local(StringUtil.Trim(source)); return Path.IsPathRooted(s) ? s : Path.Combine(GxPath.Local(basePath), s); } }
 
@@ -302,9 +301,9 @@ namespace GeneXus.Utils
 
       T Run<T>( Func<T> action ) where T : class
       {
-         ErrCode = 0; ErrDescription = "";
+         ErrCode = 0;
          try { return action(); }
-         catch ( Exception e ) { ErrCode = e is FileNotFoundException || e is DirectoryNotFoundException ? 2 : 1; ErrDescription = e.Message; return null; }
+         catch ( Exception e ) { ErrCode = e is FileNotFoundException || e is DirectoryNotFoundException ? 2 : 1; return null; }
       }
    }
 
