@@ -74,7 +74,6 @@ namespace GeneXus.Http
       readonly ArrayList list = new ArrayList();
       public int Count { get { return list.Count; } }
       public object Item( int i ) { return list[i - 1]; }
-      public void Add( string src ) { list.Add(src); }
    }
 
    public class GXWebForm

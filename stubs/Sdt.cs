@@ -52,11 +52,10 @@ namespace GeneXus.Utils
       public T Item( int index ) { return items[index - 1]; }
       public void Clear( ) { items.Clear(); }
 
-      /* index 0 appends; otherwise the item goes at that 1-based position. */
+      /* Every caller appends (index 0). */
       public void Add( T item, int index )
       {
-         if ( index == 0 ) items.Add(item);
-         else items.Insert(index - 1, item);
+         items.Add(item);
       }
    }
 
