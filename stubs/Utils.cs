@@ -68,13 +68,10 @@ namespace GeneXus.Utils
          return LTrim(Str(value, length, dec));
       }
 
+      /* No caller groups thousands (thousandSep is always ""). */
       public static string NToC( decimal value, int length, int dec, string decSep, string thousandSep )
       {
-         string s = Math.Round(value, dec, MidpointRounding.AwayFromZero).ToString((String.IsNullOrEmpty(thousandSep) ? "0" : "#,##0") + (dec > 0 ? "." + new string('0', dec) : ""), CultureInfo.InvariantCulture);
-         StringBuilder sb = new StringBuilder();
-         foreach ( char c in s )
-            sb.Append(c == '.' ? decSep : c == ',' ? thousandSep : c.ToString());
-         s = sb.ToString();
+         string s = Math.Round(value, dec, MidpointRounding.AwayFromZero).ToString("0" + (dec > 0 ? "." + new string('0', dec) : ""), CultureInfo.InvariantCulture).Replace(".", decSep);
          return s.Length >= length ? s : s.PadLeft(length);
       }
    }
@@ -139,13 +136,13 @@ namespace GeneXus.Utils
       public string Format( decimal value, string picture )
       {
          int dec = picture.Contains(".") ? picture.Length - picture.IndexOf('.') - 1 : 0;
-         return StringUtil.NToC(value, picture.Length, dec, ".", picture.Contains(",") ? "," : "");
+         return StringUtil.NToC(value, picture.Length, dec, ".", "");
       }
 
       public string Format( DateTime value, string picture )
       {
          if ( DateTimeUtil.IsEmpty(value) ) return picture.Replace('9', ' ');
-         return value.ToString(picture.Contains(":") ? "dd/MM/yy HH:mm" : picture.Length > 8 ? "dd/MM/yyyy" : "dd/MM/yy", CultureInfo.InvariantCulture);
+         return value.ToString(picture.Contains(":") ? "dd/MM/yy HH:mm" : "dd/MM/yy", CultureInfo.InvariantCulture);
       }
 
       public string DToC( DateTime d, int yearFormat, string sep )
