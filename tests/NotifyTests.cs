@@ -189,7 +189,7 @@ namespace PlanLicencia.Tests
          while ( true )
          {
             TcpClient c;
-            try { c = listener.AcceptTcpClient(); } catch ( SocketException ) { return; } catch ( ObjectDisposedException ) { return; }
+            try { c = listener.AcceptTcpClient(); } catch ( Exception ) { return; } /* stopped */
             try
             {
                StreamReader r = new StreamReader(c.GetStream(), Encoding.ASCII);

@@ -18,7 +18,7 @@ namespace PlanLicencia.Tests
       {
          get
          {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.GetDirectoryName(typeof(TestDb).Assembly.Location);
             while ( !System.IO.File.Exists(Path.Combine(dir, "db", "schema.sql")) ) dir = Path.GetDirectoryName(dir);
             return dir;
          }
