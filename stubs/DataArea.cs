@@ -314,9 +314,12 @@ namespace GeneXus.Http
       /* The page holds no web components: nothing to send for them. */
       protected void SendComponentObjects( ) { }
 
-      /* Pages to open beside this one (PopUp): a link each, opened by the browser's script. */
+      /* Pages to open beside this one (PopUp), with those a redirect brought along: a link each, opened by the browser's script. */
       protected void SendServerCommands( )
       {
+         string carried = context.GetSession().Get("GX_POPUPS");
+         if ( !String.IsNullOrEmpty(carried) ) context.PopUps.InsertRange(0, carried.Split('\n'));
+         context.GetSession().Remove("GX_POPUPS");
          foreach ( string url in context.PopUps )
          {
             string href = HttpUtility.HtmlAttributeEncode(url);
@@ -362,6 +365,7 @@ namespace GeneXus.Http
          string url = context.wjLoc;
          if ( String.IsNullOrEmpty(url) && context.nUserReturn == 1 ) url = context.PopReturnUrl();
          if ( String.IsNullOrEmpty(url) ) return false;
+         if ( context.PopUps.Count > 0 ) context.GetSession().Set("GX_POPUPS", String.Join("\n", context.PopUps));
          context.HttpContext.Response.Redirect(url, false);
          return true;
       }

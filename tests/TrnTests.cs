@@ -130,12 +130,13 @@ namespace PlanLicencia.Tests
       }
 
       /* The supervisor confirms a leave of a type with working hours, from today: the schedule gets its days and the
-         warning popup opens; deleting the leave removes the row and its days. */
+         warning popup opens on the page the confirm returns to; deleting the leave removes the row and its days. */
       [Fact]
       public void ConfirmedLeaveGoesToTheScheduleWithTheWarningDeletingItRemovesBoth( )
       {
          site.Db.Exec("INSERT INTO [TipoLice] ([TLicId],[TLicDes],[TLicTipo],[TLicFecFin],[TLicReqAce],[TLicHMId]) VALUES ('CUR','Curso','LE','C','N',1);");
          HttpClient browser = site.Browser();
+         Open(browser, Start(1002, 1002, "INS", 0, "LA", "S", "SS"));
          string form = Open(browser, Start(1002, 1002, "INS", 0, "CUR", "S", "SS"));
          string html = Text(Confirm(browser, form, "PLIFECINIC=" + Dmy(DateTime.Today), "PLIDIAS=1", "PLIESTADO=CO"));
          Assert.Equal("", Errors(html));
