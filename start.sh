@@ -26,5 +26,5 @@ echo "Plan de licencias on http://127.0.0.1:$PORT/ (inicio.aspx stands in for th
 echo "Employee Ana Pérez (1001) requests a leave:"
 echo "  $ADDR?usuario=1001&nombre=P%C3%A9rez%2C+Ana&empresa=Plan+de+licencias&FunId=1001&FunAL=1&PLiCorrel=0&TLicId=LA&PLiDias=0&anio=$YEAR&Mode=INS&fechaCierre=&supervisa=N"
 echo "Supervisor Luis Gómez (1002) registers a leave for Ana (to open one of hers: Mode=UPD, DSP or DLT and its PLiCorrel):"
-echo "  $ADDR?usuario=1002&nombre=G%C3%B3mez%2C+Luis&empresa=Plan+de+licencias&FunId=1001&FunAL=1&PLiCorrel=0&TLicId=LA&PLiDias=0&anio=$YEAR&Mode=INS&fechaCierre=&supervisa=S"
+echo "  $ADDR?usuario=1002&nombre=G%C3%B3mez%2C+Luis&empresa=Plan+de+licencias&modulos=SS&FunId=1001&FunAL=1&PLiCorrel=0&TLicId=LA&PLiDias=0&anio=$YEAR&Mode=INS&fechaCierre=&supervisa=S"
 wait

@@ -105,8 +105,8 @@ namespace GeneXus.Utils
       public static int Year( DateTime d ) { return IsEmpty(d) ? 0 : d.Year; }
       public static int Month( DateTime d ) { return IsEmpty(d) ? 0 : d.Month; }
       public static int Day( DateTime d ) { return IsEmpty(d) ? 0 : d.Day; }
-      public static DateTime ResetTime( DateTime d ) { return IsEmpty(d) ? DateTime.MinValue : d.Date; }
-      public static DateTime DAdd( DateTime d, int days ) { return IsEmpty(d) ? DateTime.MinValue : d.AddDays(days); }
+      public static DateTime ResetTime( DateTime d ) { return d.Date; }
+      public static DateTime DAdd( DateTime d, int days ) { return IsEmpty(d) && days < 0 ? DateTime.MinValue : d.AddDays(days); }
       public static DateTime DateEndOfMonth( DateTime d ) { return IsEmpty(d) ? DateTime.MinValue : new DateTime(d.Year, d.Month, DateTime.DaysInMonth(d.Year, d.Month)); }
       public static DateTime Today( IGxContext context ) { return DateTime.Today; }
       public static DateTime Now( IGxContext context ) { return DateTime.Now; }
@@ -268,7 +268,7 @@ namespace GeneXus.Utils
       public string Source { get { return source; } set { source = value ?? ""; } }
       public int ErrCode { get; private set; }
 
-      string FullName { get { string s = GxPath.Local(StringUtil.Trim(source)); return Path.IsPathRooted(s) ? s : Path.Combine(GxPath.Local(basePath), s); } }
+      string FullName { get { return Resolved(source); } }
 
       public bool Exists( ) { return File.Exists(FullName); }
       public string GetName( ) { return Path.GetFileName(FullName); }
@@ -280,20 +280,21 @@ namespace GeneXus.Utils
 
       public void Rename( string newName )
       {
-         string target = RelativeToSource(newName);
+         string target = Resolved(newName);
          if ( Run(() => { File.Move(FullName, target); return ""; }) != null ) source = target;
       }
 
       public void Copy( string newName )
       {
-         string target = RelativeToSource(newName);
+         string target = Resolved(newName);
          Run(() => { File.Copy(FullName, target, true); return ""; });
       }
 
-      string RelativeToSource( string name )
+      /* A relative name is taken from the application's folder. */
+      string Resolved( string name )
       {
          name = GxPath.Local(StringUtil.Trim(name));
-         return Path.IsPathRooted(name) ? name : Path.Combine(Path.GetDirectoryName(FullName), name);
+         return Path.IsPathRooted(name) ? name : Path.Combine(GxPath.Local(basePath), name);
       }
 
       T Run<T>( Func<T> action ) where T : class

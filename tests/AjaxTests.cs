@@ -20,9 +20,11 @@ namespace PlanLicencia.Tests
       public AjaxTests( WebSite site )
       {
          this.site = site;
-         adjuntos = site.Db.File + "_adjuntos";
+         /* relative to the application's folder, as the sample's is */
+         string name = "adjuntos_" + Path.GetFileNameWithoutExtension(site.Db.File);
+         adjuntos = Path.Combine(TestDb.Root, "run", name);
          Directory.CreateDirectory(adjuntos);
-         site.Db.Exec("UPDATE [Parametr] SET [ParValorCa] = '" + adjuntos + "' WHERE [ParTabla] = 'Funciona' AND [ParParamet] = 'RutaAdjun';");
+         site.Db.Exec("UPDATE [Parametr] SET [ParValorCa] = '..\\run\\" + name + "' WHERE [ParTabla] = 'Funciona' AND [ParParamet] = 'RutaAdjun';");
       }
 
       public void Dispose( ) { Directory.Delete(adjuntos, true); }

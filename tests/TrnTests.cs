@@ -154,8 +154,10 @@ namespace PlanLicencia.Tests
       public void HarmfulEntries_AreRefusedWithTheirMessageAndNothingIsSaved( )
       {
          HttpClient browser = site.Browser();
+         browser.Timeout = TimeSpan.FromSeconds(30);
          string form = Open(browser, Start(1001, 1001, "INS", 0, "LA", "N"));
          object before = site.Db.Scalar("SELECT COUNT(*) FROM [PlanLice]");
+         Assert.Equal("Falta indicar alguna de las fechas", Errors(Text(Confirm(browser, form, "PLIFECINIC=", "PLIFECFIN=", "PLIFECREIN=", "PLIDIAS=0"))));
          DateTime ini = Monday(4);
          Assert.Equal("Año incorrecto para -Fecha inicio-", Errors(Text(Confirm(browser, form, "PLIFECINIC=" + Dmy(ini.AddYears(-1)), "PLIDIAS=2"))));
          Assert.Equal("Se ha excedido el -Total días-", Errors(Text(Confirm(browser, form, "PLIFECINIC=" + Dmy(ini), "PLIDIAS=30"))));
