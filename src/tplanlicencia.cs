@@ -41,13 +41,6 @@ namespace GeneXus.Programs {
             GX_FocusControl = edtPLiFecRein_Internalname;
             AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
          }
-         if ( ! (DateTime.MinValue==A1302PLiFecInic) && ! String.IsNullOrEmpty(StringUtil.RTrim( AV15msgError)) )
-         {
-            GX_msglist.addItem(AV15msgError, 1, "PLIFECINIC");
-            AnyError = 1;
-            GX_FocusControl = edtPLiFecInic_Internalname;
-            AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-         }
          if ( ( DateTimeUtil.ResetTime( A1302PLiFecInic ) > DateTimeUtil.ResetTime( AV24FecAnioHabilitadoAg ) ) && ! (DateTime.MinValue==AV24FecAnioHabilitadoAg) )
          {
             GX_msglist.addItem("-Fecha inicio- no puede ser posterior al "+context.localUtil.Format(AV24FecAnioHabilitadoAg, "99/99/99"), 1, "PLIFECINIC");
@@ -111,6 +104,13 @@ namespace GeneXus.Programs {
          {
             new planlicencia3(context ).execute(  A81FunId,  A82FunAL,  A1311TLicFecFin,  A1302PLiFecInic, out  AV15msgError) ;
             AssignAttri("", false, "AV15msgError", AV15msgError);
+         }
+         if ( ! (DateTime.MinValue==A1302PLiFecInic) && ! String.IsNullOrEmpty(StringUtil.RTrim( AV15msgError)) )
+         {
+            GX_msglist.addItem(AV15msgError, 1, "PLIFECINIC");
+            AnyError = 1;
+            GX_FocusControl = edtPLiFecInic_Internalname;
+            AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
          }
          divTabledias_Visible = (int)(((StringUtil.StrCmp(A1310TLicTipo, "LA")!=0)&&(A1312TLicCantMa==0)&&!A1347TLicCantDi) ? 0 : 1);
          AssignProp("", false, divTabledias_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(divTabledias_Visible), 5, 0), true);

@@ -84,6 +84,11 @@ namespace PlanLicencia.Tests
                Assert.Equal(1, error);
                Assert.Equal("Tipo de archivo no permitido", mensaje);
                Assert.Equal("Error en adjunto de licencia Id 40. Tipo de archivo no permitido", db.Scalar("SELECT [AudDescrip] FROM [Auditori] WHERE [TarCodigo]=27"));
+
+               /* a name without a dot has no allowed extension */
+               db.Context.GetSession().Set("Archivo_Licencia_A_Guardar", Path.Combine(carpeta, "programa"));
+               Assert.True(System.Threading.Tasks.Task.Run(() => new pguardaradjuntolicencia(db.Context).execute(40, 7, out error, out mensaje)).Wait(30000));
+               Assert.Equal("Tipo de archivo no permitido", mensaje);
             }
             finally { File.Delete(ini); Directory.Delete(carpeta, true); }
          }

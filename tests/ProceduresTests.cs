@@ -19,6 +19,9 @@ namespace PlanLicencia.Tests
             redondeo = 9;
             new predond(db.Context).execute(ref importe, ref bas, ref redondeo, ref red);
             Assert.Equal(1300m, red);
+            importe = -1234.56m;
+            new predond(db.Context).execute(ref importe, ref bas, ref redondeo, ref red);
+            Assert.Equal(-1300m, red);
          }
       }
 

@@ -84,7 +84,9 @@ namespace PlanLicencia.Tests
             HttpClient browser = site.Browser();
             string form = Open(browser, Start(1001, 1001, "INS", 0, "LA", "N"));
             DateTime ini = Monday(3);
-            HttpResponseMessage r = Confirm(browser, form, "PLIFECINIC=" + Dmy(ini), "PLIDIAS=2", "PLIOBSFUN=Viaje familiar");
+            /* the message of a date entered before is no longer the start date's */
+            HttpResponseMessage r = Confirm(browser, form, "PLIFECINIC=" + Dmy(ini), "PLIDIAS=2", "PLIOBSFUN=Viaje familiar",
+                                            "vMSGERROR=-Fecha inicio- debe ser un día hábil para este tipo de licencia");
             Assert.Equal(HttpStatusCode.OK, r.StatusCode);
             string page = Text(r);
             Assert.Equal("", Errors(page));
@@ -159,7 +161,8 @@ namespace PlanLicencia.Tests
          object before = site.Db.Scalar("SELECT COUNT(*) FROM [PlanLice]");
          Assert.Equal("Falta indicar alguna de las fechas", Errors(Text(Confirm(browser, form, "PLIFECINIC=", "PLIFECFIN=", "PLIFECREIN=", "PLIDIAS=0"))));
          DateTime ini = Monday(4);
-         Assert.Equal("Año incorrecto para -Fecha inicio-", Errors(Text(Confirm(browser, form, "PLIFECINIC=" + Dmy(ini.AddYears(-1)), "PLIDIAS=2"))));
+         Assert.Equal("Año incorrecto para -Fecha inicio-", Errors(Text(Confirm(browser, form, "PLIFECINIC=" + Dmy(ini.AddDays(-364)), "PLIDIAS=2"))));
+         Assert.Equal("-Fecha inicio- debe ser un día hábil para este tipo de licencia", Errors(Text(Confirm(browser, form, "PLIFECINIC=" + Dmy(ini.AddDays(5)), "PLIDIAS=1"))));
          Assert.Equal("Se ha excedido el -Total días-", Errors(Text(Confirm(browser, form, "PLIFECINIC=" + Dmy(ini), "PLIDIAS=30"))));
          Assert.Equal("Falta tipo de licencia", Errors(Text(Confirm(browser, form, "TLICID=", "PLIFECINIC=" + Dmy(ini), "PLIDIAS=2"))));
          DateTime inLeave7 = new DateTime(Year, 11, 3);

@@ -90,7 +90,7 @@ namespace GeneXus.Programs {
             /* Hasta aqui debiera tener la parte entera*/
             AV12entero = NumberUtil.Int( (long)(AV14cociente));
             /* En decimal me tiene que quedar precision 0.0001 donde mas */
-            AV13decimal = AV14cociente - AV12entero;
+            AV13decimal = Math.Abs( AV14cociente - AV12entero);
             if ( AV13decimal < Convert.ToDecimal( (decimal)(1)/ (decimal)(10000) ) )
             {
                AV13decimal = 0;

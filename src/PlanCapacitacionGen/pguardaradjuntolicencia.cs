@@ -119,7 +119,7 @@ namespace GeneXus.Programs{
 					}
 				}
 				AV20len = (short)(StringUtil.Len( StringUtil.Trim( AV8ArchivoAdjunto)));
-				while ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV8ArchivoAdjunto)) )
+				while ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV8ArchivoAdjunto)) && ( AV20len > 0 ) )
 				{
 					if ( StringUtil.StrCmp(StringUtil.Substring( AV8ArchivoAdjunto, AV20len, 1), ".") == 0 )
 					{

@@ -250,7 +250,7 @@ namespace GeneXus.Programs {
             new ParDef("@AudFunId",GXType.Int32,9,0){Nullable=true}
             };
             def= new CursorDef[] {
-                new CursorDef("P007A2", "SELECT TOP 1 [AudCorrela], [AudLinea] FROM [Auditori] WITH (NOLOCK) ORDER BY [AudCorrela] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP007A2,1,GxCacheFrequency.OFF,false,true )
+                new CursorDef("P007A2", "SELECT TOP 1 [AudCorrela], [AudLinea] FROM [Auditori] WITH (UPDLOCK, HOLDLOCK) ORDER BY [AudCorrela] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP007A2,1,GxCacheFrequency.OFF,false,true )
                ,new CursorDef("P007A3", "INSERT INTO [Auditori]([AudCorrela], [AudLinea], [AudFecha], [AudHora], [TarCodigo], [AudDescrip], [AudFunId], [UsuNombre]) VALUES(@AudCorrela, @AudLinea, @AudFecha, @AudHora, @TarCodigo, @AudDescrip, @AudFunId, '')", GxErrorMask.GX_NOMASK,prmP007A3)
              };
          }
