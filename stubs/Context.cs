@@ -78,8 +78,7 @@ namespace GeneXus.Application
             using ( SqliteCommand pragma = new SqliteCommand("PRAGMA busy_timeout=5000", connection) ) pragma.ExecuteNonQuery();
          }
          if ( transaction == null ) transaction = connection.BeginTransaction();
-         SqliteCommand cmd = new SqliteCommand(sql, connection, transaction);
-         return cmd;
+         return new SqliteCommand(sql, connection, transaction);
       }
 
       public void CommitDataStores( string pgm, params IDataStoreProvider[] providers )
@@ -97,6 +96,13 @@ namespace GeneXus.Application
       {
          RollbackDataStores("");
          if ( connection != null ) { connection.Dispose(); connection = null; }
+      }
+
+      /* The application's physical folder: the web site's, else the program's. */
+      public string GetPhysicalPath( )
+      {
+         string path = System.Web.HttpRuntime.AppDomainAppPath;
+         return String.IsNullOrEmpty(path) ? AppDomain.CurrentDomain.BaseDirectory : path;
       }
    }
 }
@@ -130,19 +136,6 @@ namespace GeneXus.Procedure
       protected void Submit( Action<object> executeMethod, object state )
       {
          ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executeMethod)), state);
-      }
-   }
-}
-
-namespace GeneXus.Application
-{
-   public partial class GxContext
-   {
-      /* The application's physical folder: the web site's, else the program's. */
-      public string GetPhysicalPath( )
-      {
-         string path = System.Web.HttpRuntime.AppDomainAppPath;
-         return String.IsNullOrEmpty(path) ? AppDomain.CurrentDomain.BaseDirectory : path;
       }
    }
 }

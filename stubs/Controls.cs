@@ -68,7 +68,7 @@ namespace GeneXus.Http
       public void addItem( string name, string content, int type ) { Items.Add(new KeyValuePair<string, string>(name, content)); }
    }
 
-   /* A 1-based list of script sources the form adds. */
+   /* The form's script sources, 1-based; the page adds none. */
    public class GXScriptList
    {
       readonly ArrayList list = new ArrayList();

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace GeneXus.Encryption
 {
-   public static partial class Crypto
+   public static class Crypto
    {
       public static string GetSiteKey( )
       {

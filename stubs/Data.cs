@@ -50,8 +50,22 @@ namespace GeneXus.Data.NTier
    using GeneXus.Data.ADO;
    using GeneXus.Data.NTier.ADO;
 
-   public partial class GxDataStore : IGxDataStore
+   /* A data store's smart cache provider. Nothing is cached here (every cursor is GxCacheFrequency.OFF),
+      so an updated table leaves nothing to invalidate. */
+   public class SmartCacheProvider
    {
+      public void SetUpdated( string table ) { }
+   }
+
+   public interface IGxDataStore
+   {
+      SmartCacheProvider SmartCacheProvider { get; }
+   }
+
+   public class GxDataStore : IGxDataStore
+   {
+      readonly SmartCacheProvider smartCacheProvider = new SmartCacheProvider();
+      public SmartCacheProvider SmartCacheProvider { get { return smartCacheProvider; } }
    }
 
    public static class DataStoreUtil
@@ -125,8 +139,14 @@ namespace GeneXus.Data.NTier
       Object[] getDynamicStatement( int cursor, IGxContext context, Object[] dynConstraints );
    }
 
-   public partial class DataStoreHelperBase
+   public class DataStoreHelperBase
    {
+      /* A data store's name as its cursors' helper gives it. */
+      public virtual string getDataStoreName( )
+      {
+         return "DEFAULT";
+      }
+
       public void setParameters( int cursor, IFieldSetter stmt, Object[] parms )
       {
          stmt.SetParameters(parms);
@@ -304,7 +324,7 @@ namespace GeneXus.Data.NTier
                if ( pd.Nullable )
                   isNull = Convert.ToBoolean(parms[i++]);
                object value = parms[i++];
-               cmd.Parameters.AddWithValue(pd.Name, isNull || value == null ? (object)DBNull.Value : ToDb(value, pd.Type));
+               cmd.Parameters.AddWithValue(pd.Name, isNull || value == null ? DBNull.Value : ToDb(value, pd.Type));
             }
          }
       }

@@ -263,7 +263,7 @@ namespace GeneXus.Http
       /* A value signed with the session's key (the gxhash_ hidden fields). */
       protected string GetSecureSignedToken( string prefix, object value, IGxContext ctx )
       {
-         return Crypto.Sign(prefix + GeneXus.Http.HttpAjaxContext.ValueText(value), SessionKey());
+         return Crypto.Sign(prefix + HttpAjaxContext.ValueText(value), SessionKey());
       }
 
       protected string Encrypt64( string value, string key ) { return Crypto.Encrypt64(value, key); }

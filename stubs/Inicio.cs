@@ -18,9 +18,9 @@ namespace GeneXus.Http
       public void ProcessRequest( HttpContext context )
       {
          HttpRequest q = context.Request;
-         int funId;
-         Int32.TryParse(q["usuario"], out funId);
-         context.Session["sdtGlobal"] = new JavaScriptSerializer().Serialize(new { Funid = funId, Funnomape = q["nombre"] ?? "", Empresa = q["empresa"] ?? "" });
+         int userId;
+         Int32.TryParse(q["usuario"], out userId);
+         context.Session["sdtGlobal"] = new JavaScriptSerializer().Serialize(new { Funid = userId, Funnomape = q["nombre"] ?? "", Empresa = q["empresa"] ?? "" });
          context.Session["ModulosGENTE_AG"] = q["modulos"] ?? "";
 
          HttpCookie cookie = q.Cookies["GX_SESSION_ID"];

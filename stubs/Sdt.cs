@@ -10,7 +10,7 @@ using GeneXus.Application;
 namespace GeneXus.Utils
 {
    /* An SDT: its gxTpr_ properties are its fields; as JSON they are named without the prefix. */
-   public abstract partial class GxUserType
+   public abstract class GxUserType
    {
       protected IGxContext context;
 
@@ -42,7 +42,7 @@ namespace GeneXus.Utils
       }
    }
 
-   public partial class GXBaseCollection<T> where T : GxUserType
+   public class GXBaseCollection<T> where T : GxUserType
    {
       readonly List<T> items = new List<T>();
 
@@ -59,8 +59,10 @@ namespace GeneXus.Utils
       }
    }
 
-   public partial class GxSimpleCollection<T>
+   /* A simple collection's items can be listed (a hidden value shows them). */
+   public class GxSimpleCollection<T> : System.Collections.IEnumerable
    {
+      public System.Collections.IEnumerator GetEnumerator( ) { return items.GetEnumerator(); }
       readonly List<T> items = new List<T>();
 
       public int Count { get { return items.Count; } }
@@ -68,10 +70,9 @@ namespace GeneXus.Utils
       public string GetString( int index ) { return Convert.ToString(items[index - 1]); }
       public long GetNumeric( int index ) { return Convert.ToInt64(items[index - 1]); }
       public void Add( T item ) { items.Add(item); }
-      public void Clear( ) { items.Clear(); }
    }
 
-   public static partial class GxRegex
+   public static class GxRegex
    {
       public static GxSimpleCollection<string> Split( string s, string pattern )
       {

@@ -18,27 +18,27 @@ namespace GeneXus.Utils
    {
       readonly Dictionary<string, string> local = new Dictionary<string, string>();
 
-      static System.Web.SessionState.HttpSessionState Web
+      static System.Web.SessionState.HttpSessionState AspNetSession
       {
          get { return HttpContext.Current == null ? null : HttpContext.Current.Session; }
       }
 
       public string Get( string key )
       {
-         if ( Web != null ) return (Web[key] as string) ?? "";
+         if ( AspNetSession != null ) return (AspNetSession[key] as string) ?? "";
          string value;
          return local.TryGetValue(key, out value) ? value : "";
       }
 
       public void Set( string key, string value )
       {
-         if ( Web != null ) Web[key] = value;
+         if ( AspNetSession != null ) AspNetSession[key] = value;
          else local[key] = value;
       }
 
       public void Remove( string key )
       {
-         if ( Web != null ) Web.Remove(key);
+         if ( AspNetSession != null ) AspNetSession.Remove(key);
          else local.Remove(key);
       }
    }

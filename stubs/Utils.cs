@@ -9,7 +9,7 @@ using GeneXus.Data.NTier;
 
 namespace GeneXus.Utils
 {
-   public static partial class StringUtil
+   public static class StringUtil
    {
       public static int StrCmp( string a, string b )
       {
@@ -76,7 +76,7 @@ namespace GeneXus.Utils
       }
    }
 
-   public static partial class NumberUtil
+   public static class NumberUtil
    {
       public static long Int( long value ) { return value; }
       public static decimal Round( decimal value, int dec ) { return Math.Round(value, dec, MidpointRounding.AwayFromZero); }
@@ -97,7 +97,7 @@ namespace GeneXus.Utils
       }
    }
 
-   public static partial class DateTimeUtil
+   public static class DateTimeUtil
    {
       static readonly string[] DayNamesSpa = { "Domingo", "Lunes", "Martes", "Miércoles", "Jueves", "Viernes", "Sábado" };
 
@@ -107,6 +107,8 @@ namespace GeneXus.Utils
       public static int Day( DateTime d ) { return IsEmpty(d) ? 0 : d.Day; }
       public static DateTime ResetTime( DateTime d ) { return d.Date; }
       public static DateTime DAdd( DateTime d, int days ) { return IsEmpty(d) && days < 0 ? DateTime.MinValue : d.AddDays(days); }
+      /* Day of the week: 1 Sunday .. 7 Saturday; 0 for the empty date. */
+      public static int Dow( DateTime d ) { return IsEmpty(d) ? 0 : (int)d.DayOfWeek + 1; }
       public static DateTime DateEndOfMonth( DateTime d ) { return IsEmpty(d) ? DateTime.MinValue : new DateTime(d.Year, d.Month, DateTime.DaysInMonth(d.Year, d.Month)); }
       public static DateTime Today( IGxContext context ) { return DateTime.Today; }
       public static DateTime Now( IGxContext context ) { return DateTime.Now; }
@@ -129,9 +131,15 @@ namespace GeneXus.Utils
    }
 
    /* Formats and parses numbers and dates the way the pages write and read them. */
-   public partial class LocalUtil
+   public class LocalUtil
    {
       static bool LongYear( int yearFormat ) { return yearFormat == 2 || yearFormat == 4; }
+
+      /* A character value as its picture shows it: "@!" in upper case, any other as it is. */
+      public string Format( string value, string picture )
+      {
+         return picture == "@!" ? (value ?? "").ToUpper() : (value ?? "");
+      }
 
       public string Format( decimal value, string picture )
       {
@@ -258,7 +266,7 @@ namespace GeneXus.Utils
       }
    }
 
-   public partial class GxFile
+   public class GxFile
    {
       readonly string basePath;
       string source = "";
@@ -275,6 +283,14 @@ namespace GeneXus.Utils
       public long GetLength( ) { return Exists() ? new FileInfo(FullName).Length : 0; }
       public string GetAbsoluteName( ) { return FullName; }
       public string[] ReadAllLines( ) { return Run(() => File.ReadAllLines(FullName)) ?? new string[0]; }
+
+      /* The file's lines as a collection (UTF-8 when no encoding is named); none when it cannot be read. */
+      public GxSimpleCollection<string> ReadAllLines( string encoding )
+      {
+         GxSimpleCollection<string> lines = new GxSimpleCollection<string>();
+         foreach ( string line in ReadAllLines() ) lines.Add(line);
+         return lines;
+      }
 
       public void Delete( ) { Run(() => { File.Delete(FullName); return ""; }); }
 

@@ -9,7 +9,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Utils
 {
-   /* The page's messages: text, id, type (0 information, 1 error) and the control it refers to. */
+   /* The page's messages: text, type (0 information, 1 error) and the control it refers to. */
    public class msglist
    {
       public class Item
@@ -68,7 +68,7 @@ namespace GeneXus.Http
          ajax_rsp_assign_hidden(name, ValueText(value));
       }
 
-      /* Structured values as text: a list's items joined by commas, anything else as ToString. */
+      /* Values as text: a list as a JSON array of its items, an SDT as its JSON, a date as yyyy-MM-dd, anything else invariant. */
       public static string ValueText( object value )
       {
          if ( value == null ) return "";
@@ -129,7 +129,7 @@ namespace GeneXus.Application
 
    public partial class GxContext
    {
-      static readonly Dictionary<string, string> Messages = new Dictionary<string, string>
+      static readonly Dictionary<string, string> MessageTexts = new Dictionary<string, string>
       {
          { "GXM_faildate", "Fecha no válida en {0}" },
          { "GXM_badnum", "Número no válido" },
@@ -162,7 +162,7 @@ namespace GeneXus.Application
       public string GetMessage( string id, object[] args )
       {
          string text;
-         return Messages.TryGetValue(id, out text) ? String.Format(text, args ?? new object[0]) : id;
+         return MessageTexts.TryGetValue(id, out text) ? String.Format(text, args ?? new object[0]) : id;
       }
 
       public string GetMessage( string id, string language ) { return GetMessage(id, new object[0]); }
@@ -258,26 +258,5 @@ namespace GeneXus.Application
       public string GetTheme( ) { return Theme ?? ""; }
 
       public void DoAjaxSetFocus( string control ) { ajaxContext.ajax_rsp_assign_hidden("GX_FocusControl", control); }
-   }
-}
-
-namespace GeneXus.Utils
-{
-   public partial class LocalUtil
-   {
-      /* A character value as its picture shows it: "@!" in upper case, any other as it is. */
-      public string Format( string value, string picture )
-      {
-         return picture == "@!" ? (value ?? "").ToUpper() : (value ?? "");
-      }
-   }
-}
-
-namespace GeneXus.Utils
-{
-   /* A simple collection's items can be listed (a hidden value shows them). */
-   public partial class GxSimpleCollection<T> : System.Collections.IEnumerable
-   {
-      public System.Collections.IEnumerator GetEnumerator( ) { return items.GetEnumerator(); }
    }
 }

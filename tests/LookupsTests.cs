@@ -228,7 +228,7 @@ namespace PlanLicencia.Tests
                File.WriteAllText(Path.Combine(carpeta, "Adjunto_Licencia_4_7.png"), "x");
                new pverificarexisteadjuntolicencia(db.Context).execute(4, 7, out cod, out msg);
                Assert.Equal(0, cod);
-               Assert.Equal(Path.Combine(carpeta, "Adjunto_Licencia_4_7.png"), GeneXus.Utils.GxPath.Local(db.Context.GetSession().Get("Archivo_Adjunto_Licencia")));
+               Assert.Equal(Path.Combine(carpeta, "Adjunto_Licencia_4_7.png"), GxPath.Local(db.Context.GetSession().Get("Archivo_Adjunto_Licencia")));
             }
             finally { File.Delete(ini); Directory.Delete(carpeta, true); }
          }
