@@ -112,7 +112,7 @@ namespace GeneXus.Programs {
          {
             AV8AudDescripcion = LVCharUtil.GetLineWrap( AV11Linea, AV10i, 200);
             A75AudCorrela = (long)(AV12AudCorrelativo+1);
-            A76AudLinea = (short)(AV10i);
+            A76AudLinea = AV10i;
             A77AudFecha = AV15Fecha;
             n77AudFecha = false;
             A78AudHora = AV16Hora;

@@ -153,10 +153,10 @@ namespace GeneXus.Programs {
          {
             Object[] prmP007X2;
             prmP007X2 = new Object[] {
-            new ParDef("@AV10FunATabla",GXType.NVarChar,1,0)
+            new ParDef("@AV8FunATabla",GXType.NVarChar,1,0)
             };
             def= new CursorDef[] {
-                new CursorDef("P007X2", "SELECT [FunATabla], [FunADescri], [FunAId] FROM [FunAtrib] WITH (NOLOCK) WHERE [FunATabla] = @AV10FunATabla ORDER BY [FunAId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP007X2, 100,GxCacheFrequency.OFF,false,false )
+                new CursorDef("P007X2", "SELECT [FunATabla], [FunADescri], [FunAId] FROM [FunAtrib] WITH (NOLOCK) WHERE [FunATabla] = @AV8FunATabla ORDER BY [FunAId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP007X2, 100,GxCacheFrequency.OFF,false,false )
              };
          }
       }

@@ -90,7 +90,7 @@ namespace GeneXus.Programs {
 
       private void executePrivate( )
       {
-         AV26habiles = (bool)((StringUtil.StrCmp(AV13TLicFecFin, "H")==0));
+         AV26habiles = (StringUtil.StrCmp(AV13TLicFecFin, "H")==0);
          if ( ( StringUtil.StrCmp(AV8modo, "DIAS") == 0 ) || ( StringUtil.StrCmp(AV8modo, "FEC-INI") == 0 ) )
          {
             if ( ! (DateTime.MinValue==AV19PLiFecInic) && ( AV18PLiDias > 0 ) )
