@@ -112,7 +112,7 @@ namespace GeneXus.Programs {
             GX_FocusControl = edtPLiFecInic_Internalname;
             AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
          }
-         divTabledias_Visible = (int)(((StringUtil.StrCmp(A1310TLicTipo, "LA")!=0)&&(A1312TLicCantMa==0)&&!A1347TLicCantDi) ? 0 : 1);
+         divTabledias_Visible = ((StringUtil.StrCmp(A1310TLicTipo, "LA")!=0)&&(A1312TLicCantMa==0)&&!A1347TLicCantDi) ? 0 : 1;
          AssignProp("", false, divTabledias_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(divTabledias_Visible), 5, 0), true);
          if ( ! A1347TLicCantDi )
          {

@@ -13,32 +13,32 @@ namespace GeneXus.Programs
          if ( IsUpd( ) )
          {
             cmbTLicId.Enabled = 0;
-            AssignProp("", false, cmbTLicId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(((GeneXus.WebControls.GXWebControl)this.cmbTLicId).Enabled), 5, 0), true);
+            AssignProp("", false, cmbTLicId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbTLicId.Enabled), 5, 0), true);
          }
          else
          {
             cmbTLicId.Enabled = 1;
-            AssignProp("", false, cmbTLicId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(((GeneXus.WebControls.GXWebControl)this.cmbTLicId).Enabled), 5, 0), true);
+            AssignProp("", false, cmbTLicId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbTLicId.Enabled), 5, 0), true);
          }
          if ( IsUpd( ) )
          {
             cmbTLicId.Enabled = 0;
-            AssignProp("", false, cmbTLicId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(((GeneXus.WebControls.GXWebControl)this.cmbTLicId).Enabled), 5, 0), true);
+            AssignProp("", false, cmbTLicId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbTLicId.Enabled), 5, 0), true);
          }
          if ( StringUtil.StrCmp(AV23supervisa, "N") == 0 || StringUtil.StrCmp(AV23supervisa, "S") == 0 && IsUpd( ) )
          {
             cmbPLiEstado.Enabled = 0;
-            AssignProp("", false, cmbPLiEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(((GeneXus.WebControls.GXWebControl)this.cmbPLiEstado).Enabled), 5, 0), true);
+            AssignProp("", false, cmbPLiEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbPLiEstado.Enabled), 5, 0), true);
          }
          else
          {
             cmbPLiEstado.Enabled = 1;
-            AssignProp("", false, cmbPLiEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(((GeneXus.WebControls.GXWebControl)this.cmbPLiEstado).Enabled), 5, 0), true);
+            AssignProp("", false, cmbPLiEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbPLiEstado.Enabled), 5, 0), true);
          }
          if ( StringUtil.StrCmp(AV23supervisa, "N") == 0 || StringUtil.StrCmp(AV23supervisa, "S") == 0 && IsUpd( ) )
          {
             cmbPLiEstado.Enabled = 0;
-            AssignProp("", false, cmbPLiEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(((GeneXus.WebControls.GXWebControl)this.cmbPLiEstado).Enabled), 5, 0), true);
+            AssignProp("", false, cmbPLiEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbPLiEstado.Enabled), 5, 0), true);
          }
          if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
          {
@@ -106,7 +106,7 @@ namespace GeneXus.Programs
                   chkPLiAceptad.Visible = 0;
                   AssignProp("", false, chkPLiAceptad_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(chkPLiAceptad.Visible), 5, 0), true);
                }
-               this.divTabledias_Visible = (StringUtil.StrCmp(A1310TLicTipo, "LA")!=0&&(A1312TLicCantMa==0)&&!(A1347TLicCantDi) ? 0 : 1);
+               divTabledias_Visible = (StringUtil.StrCmp(A1310TLicTipo, "LA")!=0&&(A1312TLicCantMa==0)&&!(A1347TLicCantDi) ? 0 : 1);
                AssignProp("", false, divTabledias_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(divTabledias_Visible), 5, 0), true);
                if ( ! ( A1347TLicCantDi ) || ( A1349PLiCantDia == 0 ) )
                {

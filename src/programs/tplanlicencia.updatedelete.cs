@@ -7,20 +7,20 @@ namespace GeneXus.Programs {
 	public partial class tplanlicencia : GXDataArea, System.Web.SessionState.IRequiresSessionState {
 		protected void Update3I128 ( )
 		{
-			this.BeforeValidate3I128( ) ;
+			BeforeValidate3I128( ) ;
 			if ( AnyError == 0 )
 			{
-				this.CheckExtendedTable3I128( ) ;
+				CheckExtendedTable3I128( ) ;
 			}
 			if ( AnyError == 0 )
 			{
-				this.CheckOptimisticConcurrency3I128( ) ;
+				CheckOptimisticConcurrency3I128( ) ;
 				if ( AnyError == 0 )
 				{
-					this.AfterConfirm3I128( ) ;
+					AfterConfirm3I128( ) ;
 					if ( AnyError == 0 )
 					{
-						this.BeforeUpdate3I128( ) ;
+						BeforeUpdate3I128( ) ;
 						if ( AnyError == 0 )
 						{
 							/* Using cursor T003I18 */
@@ -32,7 +32,7 @@ namespace GeneXus.Programs {
 								GX_msglist.addItem(context.GetMessage( "GXM_lock", new   object[]  {"PlanLice"}), "RecordIsLocked", 1, "");
 								AnyError = 1;
 							}
-							this.DeferredUpdate3I128( ) ;
+							DeferredUpdate3I128( ) ;
 							if ( AnyError == 0 )
 							{
 								/* Start of After( Update) rules */
@@ -56,9 +56,9 @@ namespace GeneXus.Programs {
 						}
 					}
 				}
-				this.EndLevel3I128( ) ;
+				EndLevel3I128( ) ;
 			}
-			this.CloseExtendedTableCursors3I128( ) ;
+			CloseExtendedTableCursors3I128( ) ;
 		}
 
 		protected void DeferredUpdate3I128( )
@@ -67,18 +67,18 @@ namespace GeneXus.Programs {
 
 		protected void delete( )
 		{
-			this.BeforeValidate3I128( ) ;
+			BeforeValidate3I128( ) ;
 			if ( AnyError == 0 )
 			{
-				this.CheckOptimisticConcurrency3I128( ) ;
+				CheckOptimisticConcurrency3I128( ) ;
 			}
 			if ( AnyError == 0 )
 			{
-				this.OnDeleteControls3I128( ) ;
-				this.AfterConfirm3I128( ) ;
+				OnDeleteControls3I128( ) ;
+				AfterConfirm3I128( ) ;
 				if ( AnyError == 0 )
 				{
-					this.BeforeDelete3I128( ) ;
+					BeforeDelete3I128( ) ;
 					if ( AnyError == 0 )
 					{
 						/* Using cursor T003I19 */
@@ -110,7 +110,7 @@ namespace GeneXus.Programs {
 			sMode128 = Gx_mode;
 			Gx_mode = "DLT";
 			AssignAttri("", false, "Gx_mode", Gx_mode);
-			this.EndLevel3I128( ) ;
+			EndLevel3I128( ) ;
 			Gx_mode = sMode128;
 			AssignAttri("", false, "Gx_mode", Gx_mode);
 		}
@@ -204,14 +204,14 @@ namespace GeneXus.Programs {
 				AssignProp("", false, divTabledias_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(divTabledias_Visible), 5, 0), true);
 				if ( ! ( A1347TLicCantDi ) || ( A1349PLiCantDia == 0 ) )
 				{
-					GXt_int19 = (short)(AV8diasGenerados);
+					GXt_int19 = AV8diasGenerados;
 					new planlicdiasgenerados(context ).execute(  A81FunId,  A82FunAL,  A1300TLicId,  AV17anio,  1,  AV26fechaCierre, out  GXt_int19) ;
-					AV8diasGenerados = (short)(GXt_int19);
+					AV8diasGenerados = GXt_int19;
 					AssignAttri("", false, "AV8diasGenerados", StringUtil.LTrimStr( (decimal)(AV8diasGenerados), 4, 0));
 				}
 				else if ( ( A1347TLicCantDi ) && ( A1349PLiCantDia != 0 ) )
 				{
-					AV8diasGenerados = (short)(A1349PLiCantDia);
+					AV8diasGenerados = A1349PLiCantDia;
 					AssignAttri("", false, "AV8diasGenerados", StringUtil.LTrimStr( (decimal)(AV8diasGenerados), 4, 0));
 				}
 				AV9DiaFecInicio = ((DateTime.MinValue==A1302PLiFecInic) ? "" : StringUtil.Substring( DateTimeUtil.CDow( A1302PLiFecInic, "spa"), 1, 3));
@@ -306,7 +306,7 @@ namespace GeneXus.Programs {
 			}
 			if ( AnyError == 0 )
 			{
-				this.BeforeComplete3I128( ) ;
+				BeforeComplete3I128( ) ;
 			}
 			if ( AnyError == 0 )
 			{
