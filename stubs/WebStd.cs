@@ -9,8 +9,8 @@ namespace GeneXus.Http
 {
    public static class GxWebStd
    {
-      static string A( string s ) { return HttpUtility.HtmlAttributeEncode(s ?? ""); }
-      static string H( string s ) { return HttpUtility.HtmlEncode(s ?? ""); }
+      static string Attr( string s ) { return HttpUtility.HtmlAttributeEncode(s ?? ""); }
+      static string Html( string s ) { return HttpUtility.HtmlEncode(s ?? ""); }
       static string Hidden( int visible ) { return visible == 0 ? " hidden" : ""; }
 
       /* Hidden values are collected and written with the form's end (GXDataArea.SendState). */
@@ -32,12 +32,12 @@ namespace GeneXus.Http
 
       public static void ClassAttribute( IGxContext context, string cssClass )
       {
-         context.WriteHtmlText(" class=\"" + A(cssClass) + "\"");
+         context.WriteHtmlText(" class=\"" + Attr(cssClass) + "\"");
       }
 
       public static void gx_div_start( IGxContext context, string id, int visible, string cssClass )
       {
-         context.WriteHtmlTextNl("<div" + (id == "" ? "" : " id=\"" + A(id) + "\"") + " class=\"" + A(cssClass) + "\"" + Hidden(visible) + ">");
+         context.WriteHtmlTextNl("<div" + (id == "" ? "" : " id=\"" + Attr(id) + "\"") + " class=\"" + Attr(cssClass) + "\"" + Hidden(visible) + ">");
       }
 
       public static void gx_div_end( IGxContext context )
@@ -47,43 +47,43 @@ namespace GeneXus.Http
 
       public static void gx_label_ctrl( IGxContext context, string id, string forControl, string caption, int visible )
       {
-         context.WriteHtmlTextNl("<label" + (id == "" ? "" : " id=\"" + A(id) + "\"") + (forControl == "" ? "" : " for=\"" + A(forControl) + "\"") + Hidden(visible) + ">" + H(caption) + "</label>");
+         context.WriteHtmlTextNl("<label" + (id == "" ? "" : " id=\"" + Attr(id) + "\"") + (forControl == "" ? "" : " for=\"" + Attr(forControl) + "\"") + Hidden(visible) + ">" + Html(caption) + "</label>");
       }
 
       /* A label that fires an event when clicked (posts _EventName). */
       public static void gx_label_event( IGxContext context, string id, string caption, string eventName, int visible, bool rawHtml )
       {
-         context.WriteHtmlTextNl("<button type=\"submit\" class=\"gx-link\" id=\"" + A(id) + "\" name=\"_EventName\" value=\"" + A(eventName) + "\"" + Hidden(visible) + ">" + (rawHtml ? caption : H(caption)) + "</button>");
+         context.WriteHtmlTextNl("<button type=\"submit\" class=\"gx-link\" id=\"" + Attr(id) + "\" name=\"_EventName\" value=\"" + Attr(eventName) + "\"" + Hidden(visible) + ">" + (rawHtml ? caption : Html(caption)) + "</button>");
       }
 
       /* A single line edit; a disabled one is read-only (it is still posted). */
       public static void gx_single_line_edit( IGxContext context, string id, string value, int enabled, int visible, int length )
       {
-         context.WriteHtmlTextNl("<input type=\"text\" id=\"" + A(id) + "\" name=\"" + A(id) + "\" value=\"" + A(value) + "\" size=\"" + length + "\" maxlength=\"" + length + "\"" + (enabled == 0 ? " readonly" : "") + Hidden(visible) + ">");
+         context.WriteHtmlTextNl("<input type=\"text\" id=\"" + Attr(id) + "\" name=\"" + Attr(id) + "\" value=\"" + Attr(value) + "\" size=\"" + length + "\" maxlength=\"" + length + "\"" + (enabled == 0 ? " readonly" : "") + Hidden(visible) + ">");
       }
 
       public static void gx_html_textarea( IGxContext context, string id, string value, int enabled, int visible, int rows, int cols )
       {
-         context.WriteHtmlTextNl("<textarea id=\"" + A(id) + "\" name=\"" + A(id) + "\" rows=\"" + rows + "\" cols=\"" + cols + "\"" + (enabled == 0 ? " readonly" : "") + Hidden(visible) + ">" + H(value) + "</textarea>");
+         context.WriteHtmlTextNl("<textarea id=\"" + Attr(id) + "\" name=\"" + Attr(id) + "\" rows=\"" + rows + "\" cols=\"" + cols + "\"" + (enabled == 0 ? " readonly" : "") + Hidden(visible) + ">" + Html(value) + "</textarea>");
       }
 
       /* A combo box; a disabled one shows its value and posts it in a hidden input. */
       public static void gx_combobox_ctrl( IGxContext context, GXCombobox combo, string id, string value, int visible )
       {
          value = GeneXus.Utils.StringUtil.RTrim(value);
-         context.WriteHtmlText("<select id=\"" + A(id) + "\"" + (combo.Enabled == 0 ? " disabled" : " name=\"" + A(id) + "\"") + Hidden(visible) + ">");
+         context.WriteHtmlText("<select id=\"" + Attr(id) + "\"" + (combo.Enabled == 0 ? " disabled" : " name=\"" + Attr(id) + "\"") + Hidden(visible) + ">");
          foreach ( var item in combo.Items )
-            context.WriteHtmlText("<option value=\"" + A(item.Key) + "\"" + (item.Key == value ? " selected" : "") + ">" + H(item.Value) + "</option>");
+            context.WriteHtmlText("<option value=\"" + Attr(item.Key) + "\"" + (item.Key == value ? " selected" : "") + ">" + Html(item.Value) + "</option>");
          context.WriteHtmlTextNl("</select>");
-         if ( combo.Enabled == 0 ) context.WriteHtmlTextNl("<input type=\"hidden\" name=\"" + A(id) + "\" value=\"" + A(value) + "\">");
+         if ( combo.Enabled == 0 ) context.WriteHtmlTextNl("<input type=\"hidden\" name=\"" + Attr(id) + "\" value=\"" + Attr(value) + "\">");
       }
 
       /* A check box posting "S" when checked. */
       public static void gx_checkbox_ctrl( IGxContext context, GXCheckbox check, string id, string value )
       {
          bool on = GeneXus.Utils.StringUtil.RTrim(value) == "S";
-         context.WriteHtmlText("<input type=\"checkbox\" id=\"" + A(id) + "\" value=\"S\"" + (check.Enabled == 0 ? " disabled" : " name=\"" + A(id) + "\"") + (on ? " checked" : "") + Hidden(check.Visible) + ">");
-         if ( check.Enabled == 0 && on ) context.WriteHtmlText("<input type=\"hidden\" name=\"" + A(id) + "\" value=\"S\">");
+         context.WriteHtmlText("<input type=\"checkbox\" id=\"" + Attr(id) + "\" value=\"S\"" + (check.Enabled == 0 ? " disabled" : " name=\"" + Attr(id) + "\"") + (on ? " checked" : "") + Hidden(check.Visible) + ">");
+         if ( check.Enabled == 0 && on ) context.WriteHtmlText("<input type=\"hidden\" name=\"" + Attr(id) + "\" value=\"S\">");
          context.WriteHtmlTextNl("");
       }
 
@@ -92,9 +92,9 @@ namespace GeneXus.Http
       {
          if ( visible == 0 ) return;
          if ( eventName == "" )
-            context.WriteHtmlTextNl("<button type=\"button\" id=\"" + A(id) + "\" onclick=\"history.back()\">" + H(caption) + "</button>");
+            context.WriteHtmlTextNl("<button type=\"button\" id=\"" + Attr(id) + "\" onclick=\"history.back()\">" + Html(caption) + "</button>");
          else
-            context.WriteHtmlTextNl("<button type=\"submit\" id=\"" + A(id) + "\" name=\"_EventName\" value=\"" + A(eventName) + "\"" + (enabled == 0 ? " disabled" : "") + ">" + H(caption) + "</button>");
+            context.WriteHtmlTextNl("<button type=\"submit\" id=\"" + Attr(id) + "\" name=\"_EventName\" value=\"" + Attr(eventName) + "\"" + (enabled == 0 ? " disabled" : "") + ">" + Html(caption) + "</button>");
       }
    }
 }

@@ -8,7 +8,7 @@ namespace PlanLicencia.Tests
    /* The leave rules: planlicencia1/2/3, planlicdiasgenerados, calculatotaldiasperiodo. March 2026: the 6th is a Friday. */
    public class RulesTests
    {
-      static readonly DateTime E = DateTime.MinValue;
+      static readonly DateTime Empty = DateTime.MinValue;
       static DateTime D( int month, int day ) { return new DateTime(2026, month, day); }
 
       class Leave
@@ -30,11 +30,11 @@ namespace PlanLicencia.Tests
       {
          using ( TestDb db = new TestDb() )
          {
-            Leave l = Plan1(db.Context, "DIAS", "C", 5, D(3, 6), E, E);
+            Leave l = Plan1(db.Context, "DIAS", "C", 5, D(3, 6), Empty, Empty);
             Assert.Equal(new[] { D(3, 10), D(3, 11) }, new[] { l.Fin, l.Rein });
             Assert.Equal(new[] { "Vie", "Mar", "Mié" }, new[] { l.DiaIni, l.DiaFin, l.DiaRein });
-            l = Plan1(db.Context, "DIAS", "C", 5, E, E, E);
-            Assert.Equal(new[] { E, E, E }, new[] { l.Ini, l.Fin, l.Rein });
+            l = Plan1(db.Context, "DIAS", "C", 5, Empty, Empty, Empty);
+            Assert.Equal(new[] { Empty, Empty, Empty }, new[] { l.Ini, l.Fin, l.Rein });
             Assert.Equal(new[] { "", "", "" }, new[] { l.DiaIni, l.DiaFin, l.DiaRein });
             l = Plan1(db.Context, "FEC-INI", "C", 5, D(3, 9), D(3, 10), D(3, 11));
             Assert.Equal(new[] { D(3, 13), D(3, 14) }, new[] { l.Fin, l.Rein });
@@ -52,9 +52,9 @@ namespace PlanLicencia.Tests
       {
          using ( TestDb db = new TestDb() )
          {
-            Leave l = Plan1(db.Context, "DIAS", "H", 3, D(3, 6), E, E);
+            Leave l = Plan1(db.Context, "DIAS", "H", 3, D(3, 6), Empty, Empty);
             Assert.Equal(new[] { D(3, 10), D(3, 11) }, new[] { l.Fin, l.Rein });
-            l = Plan1(db.Context, "FEC-INI", "H", 2, D(3, 5), E, E);
+            l = Plan1(db.Context, "FEC-INI", "H", 2, D(3, 5), Empty, Empty);
             Assert.Equal(new[] { D(3, 6), D(3, 9) }, new[] { l.Fin, l.Rein });
             Assert.Equal("Lun", l.DiaRein);
             l = Plan1(db.Context, "FEC-FIN", "H", 2, D(3, 5), D(3, 10), D(3, 9));
@@ -72,9 +72,9 @@ namespace PlanLicencia.Tests
          using ( TestDb db = new TestDb(@"INSERT INTO [PlanLice] ([PLiCorrel],[FunId],[FunAL],[TLicId],[PLiDias],[PLiEstado],[PLiAnioGoz]) VALUES
             (1,7,1,'LA',5,'CO',2026), (2,7,1,'LA',4,'SU',2026), (3,7,1,'ENF',3,'CO',2026), (4,7,1,'LA',6,'CO',2025), (5,8,1,'LA',2,'CO',2026);") )
          {
-            Assert.Equal(12, Plan1(db.Context, "DIAS", "C", 3, D(4, 6), E, E, generados: 20).Faltan);
-            Assert.Equal(2, Plan1(db.Context, "DIAS", "C", 3, D(4, 6), E, E, cantDia: 10, generados: 20).Faltan);
-            Assert.Equal(17, Plan1(db.Context, "DIAS", "C", 3, D(4, 6), E, E, correl: 1, generados: 20).Faltan);
+            Assert.Equal(12, Plan1(db.Context, "DIAS", "C", 3, D(4, 6), Empty, Empty, generados: 20).Faltan);
+            Assert.Equal(2, Plan1(db.Context, "DIAS", "C", 3, D(4, 6), Empty, Empty, cantDia: 10, generados: 20).Faltan);
+            Assert.Equal(17, Plan1(db.Context, "DIAS", "C", 3, D(4, 6), Empty, Empty, correl: 1, generados: 20).Faltan);
          }
       }
 
@@ -93,9 +93,9 @@ namespace PlanLicencia.Tests
                new planlicencia2(db.Context).execute(7, 1, "LA", mode, 2026, correl, 0, dias, ini, fin, cierre, out msg);
                return msg;
             };
-            Assert.Equal("Se superpone con la licencia del 09/03/26 al 13/03/26", check("INS", 0, 3, D(3, 12), D(3, 16), E));
-            Assert.Equal("", check("UPD", 1, 5, D(3, 9), D(3, 13), E));
-            Assert.Equal("Excede los días disponibles: le quedan 15 días de este tipo de licencia", check("INS", 0, 16, D(4, 1), D(4, 22), E));
+            Assert.Equal("Se superpone con la licencia del 09/03/26 al 13/03/26", check("INS", 0, 3, D(3, 12), D(3, 16), Empty));
+            Assert.Equal("", check("UPD", 1, 5, D(3, 9), D(3, 13), Empty));
+            Assert.Equal("Excede los días disponibles: le quedan 15 días de este tipo de licencia", check("INS", 0, 16, D(4, 1), D(4, 22), Empty));
             Assert.Equal("El período hasta el 31/03/26 está cerrado", check("INS", 0, 5, D(3, 20), D(3, 26), D(3, 31)));
             Assert.Equal("", check("INS", 0, 15, D(5, 4), D(5, 22), D(3, 31)));
          }
@@ -125,7 +125,7 @@ namespace PlanLicencia.Tests
             Func<int, string, short> dias = ( funId, tipo ) =>
             {
                short d;
-               new planlicdiasgenerados(db.Context).execute(funId, 1, tipo, 2026, 1, E, out d);
+               new planlicdiasgenerados(db.Context).execute(funId, 1, tipo, 2026, 1, Empty, out d);
                return d;
             };
             Assert.Equal(20, dias(7, "LA"));
