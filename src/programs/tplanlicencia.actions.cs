@@ -13,7 +13,7 @@ using GeneXus.Utils;
 namespace GeneXus.Programs{
    public partial class tplanlicencia : GXDataArea, IRequiresSessionState
    {
-		protected void XC_56_3I128( String Gx_mode ,
+		protected void XC_56_3I128( string Gx_mode ,
 		                            int A81FunId ,
 		                            short A82FunAL ,
 		                            long A1299PLiCorrel ,
@@ -48,7 +48,7 @@ namespace GeneXus.Programs{
 			AddString( "]") ;
 		}
 
-		protected void XC_57_3I128( String Gx_mode ,
+		protected void XC_57_3I128( string Gx_mode ,
 		                            int A81FunId ,
 		                            short A82FunAL ,
 		                            long A1299PLiCorrel ,
@@ -83,7 +83,7 @@ namespace GeneXus.Programs{
 			AddString( "]") ;
 		}
 
-		protected void XC_58_3I128( String Gx_mode ,
+		protected void XC_58_3I128( string Gx_mode ,
 		                            int A81FunId ,
 		                            short A82FunAL ,
 		                            string A1300TLicId ,

@@ -438,7 +438,7 @@ namespace GeneXus.Programs
 	      new Object[][]{
 	      }
 	   );
-	   this.pr_default = new DataStoreProvider(context, new tplanlicencia__default(),
+	   pr_default = new DataStoreProvider(context, new tplanlicencia__default(),
 	      new Object[][] {
 	          new Object[] {
 	          T003I2_A81FunId, T003I2_n81FunId, T003I2_A82FunAL, T003I2_n82FunAL, T003I2_A1299PLiCorrel, T003I2_A1305PLiEstado, T003I2_n1305PLiEstado, T003I2_A1306PLiAceptad, T003I2_n1306PLiAceptad, T003I2_A1349PLiCantDia,

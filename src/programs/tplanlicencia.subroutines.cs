@@ -1,8 +1,16 @@
-using System;using System.Collections.Generic;using GeneXus.Application;using GeneXus.Utils;using GeneXus.Http;using System.Data.SqlTypes;using GeneXus.Data.NTier;using GeneXus.Data.NTier.ADO;using System.Threading;
-								using GeneXus.WebControls;
+using System;
+using System.Collections.Generic;
+using GeneXus.Application;
+using GeneXus.Utils;
+using GeneXus.Http;
+using System.Data.SqlTypes;
+using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
+using System.Threading;
+using GeneXus.WebControls;
 using System.Web.SessionState;
 namespace GeneXus.Programs {
-   public partial class tplanlicencia : GeneXus.Http.GXDataArea , System.Web.SessionState.IRequiresSessionState
+   public partial class tplanlicencia : GXDataArea , System.Web.SessionState.IRequiresSessionState
    {
       protected void S132( )
       {

@@ -22,7 +22,7 @@ namespace GeneXus.Programs {
 			n82FunAL = false;
 			n1311TLicFecFin = false;
 			n145FunFecIngr = false;
-			if ( ! ( DateTime.MinValue == A1302PLiFecInic ) && ! ( DateTimeUtil.ResetTime ( A1302PLiFecInic ) >= GeneXus.Utils.DateTimeUtil.ResetTime(context.localUtil.YMDToD( 1753, 1, 1)) ) )
+			if ( ! ( DateTime.MinValue == A1302PLiFecInic ) && ! ( DateTimeUtil.ResetTime ( A1302PLiFecInic ) >= DateTimeUtil.ResetTime(context.localUtil.YMDToD( 1753, 1, 1)) ) )
 			{
 				GX_msglist.addItem("Campo Fecha inicio fuera de rango", "OutOfRange", 1, "PLIFECINIC");
 				AnyError = 1;
@@ -134,7 +134,7 @@ namespace GeneXus.Programs {
 			n1303PLiFecFin = false;
 			n151FunFecBaja = false;
 			n81FunId = false;
-			if ( ! ( DateTime.MinValue == A1303PLiFecFin ) && ! ( DateTimeUtil.ResetTime ( A1303PLiFecFin ) >= GeneXus.Utils.DateTimeUtil.ResetTime(context.localUtil.YMDToD( 1753, 1, 1)) ) )
+			if ( ! ( DateTime.MinValue == A1303PLiFecFin ) && ! ( DateTimeUtil.ResetTime ( A1303PLiFecFin ) >= DateTimeUtil.ResetTime(context.localUtil.YMDToD( 1753, 1, 1)) ) )
 			{
 				GX_msglist.addItem("Campo Fecha fin fuera de rango", "OutOfRange", 1, "PLIFECFIN");
 				AnyError = 1;
@@ -199,7 +199,7 @@ namespace GeneXus.Programs {
 			n1304PLiFecRein = false;
 			n1302PLiFecInic = false;
 			n1303PLiFecFin = false;
-			if ( ! ( DateTime.MinValue == A1304PLiFecRein ) && ! ( DateTimeUtil.ResetTime ( A1304PLiFecRein ) >= GeneXus.Utils.DateTimeUtil.ResetTime(context.localUtil.YMDToD( 1753, 1, 1)) ) )
+			if ( ! ( DateTime.MinValue == A1304PLiFecRein ) && ! ( DateTimeUtil.ResetTime ( A1304PLiFecRein ) >= DateTimeUtil.ResetTime(context.localUtil.YMDToD( 1753, 1, 1)) ) )
 			{
 				GX_msglist.addItem("Campo Fecha reintegro fuera de rango", "OutOfRange", 1, "PLIFECREIN");
 				AnyError = 1;
